@@ -1,0 +1,427 @@
+using System;
+using HC06Support;
+using LorvolinConfigurationManager;
+using System.Data;
+using System.Resources;
+using System.Windows.Forms.DataVisualization.Charting;
+using System.Windows.Forms;
+using System.Data.SqlServerCe;
+using DataBaseOperations;
+using DataAccess;
+using DBConverterControl;
+using DatabaseConverters;
+using CrossThreadSupport;
+using Converters;
+
+namespace HCDatabaseEditor
+{
+    public partial class RecipeEditForm : Form
+    {
+        private void setStrings()
+        {
+
+            cbControlMethod.Items.Add("Preset");
+            cbControlMethod.Items.Add("Auto");
+            cbControlMethod.Items.Add("Calculation");
+            cbPrewetControlMethod.Items.Add("Preset");
+            cbPrewetControlMethod.Items.Add("Auto");
+            cbPrewetControlMethod.Items.Add("Calculation");
+
+            // The item order Preset, Auto, Calculation must match the stored integer codes,
+            // because ControlMethod and PrewetMode are used directly as list indexes.
+            cbControlMethod.SelectedIndex = (int)data["ControlMethod"];
+            cbPrewetControlMethod.SelectedIndex = (int)data["PrewetMode"];
+            btnCancelChanges.Text = rmRecipeEdit.GetString("CancelChanges", Properties.Settings.Default.Culture);
+            btnSaveChanges.Text = rmRecipeEdit.GetString("SaveChanges", Properties.Settings.Default.Culture);
+            lbRecipeNumber.Text = rmRecipeEdit.GetString("RecipeNumber", Properties.Settings.Default.Culture);
+            lbRecipeDescription.Text = rmRecipeEdit.GetString("RecipeDesc", Properties.Settings.Default.Culture);
+            lbRecipeName.Text = rmRecipeEdit.GetString("RecipeName", Properties.Settings.Default.Culture);
+
+            //basicview
+            lbPrewetWater.Text = rmRecipeEdit.GetString("PrewetWater", Properties.Settings.Default.Culture);
+            lbPrewetWaterLimit.Text = rmRecipeEdit.GetString("PrewetWaterLimit", Properties.Settings.Default.Culture);
+            lbMainWater.Text = rmRecipeEdit.GetString("MainWater", Properties.Settings.Default.Culture);
+            lbMainWaterLimit.Text = rmRecipeEdit.GetString("MainWaterLimit", Properties.Settings.Default.Culture);
+            lbMainWaterTrim.Text = rmRecipeEdit.GetString("MainWaterTrim", Properties.Settings.Default.Culture);
+
+            // control method tab label
+
+            lbMixControl.Text = rmRecipeEdit.GetString("MixControl", Properties.Settings.Default.Culture);
+            lbControlMethod.Text = rmRecipeEditUsingForm1.GetString("ControlMethod", Properties.Settings.Default.Culture); ;
+            lbMoistureTarget.Text = rmRecipeEditUsingForm1.GetString("MoistureTarget", Properties.Settings.Default.Culture);
+            lbPlusTolerance.Text = rmRecipeEditUsingForm1.GetString("PlusTolerance", Properties.Settings.Default.Culture);
+            lbPrewetControlMethod.Text = rmRecipeEditUsingForm1.GetString("PrewetControlMethod", Properties.Settings.Default.Culture);
+            lbPrewetMoistureTarget.Text = rmRecipeEditUsingForm1.GetString("PrewetMoistureTarget", Properties.Settings.Default.Culture);
+            lbMinusTolerance.Text = rmRecipeEditUsingForm1.GetString("MinusTolerance", Properties.Settings.Default.Culture);
+            lbWaterAddition.Text = rmRecipeEdit.GetString("WaterAddition", Properties.Settings.Default.Culture);
+
+
+            lbAutoModeSettings.Text = rmRecipeEdit.GetString("AutoModeSettings", Properties.Settings.Default.Culture);
+            lbProportionalGain.Text = rmRecipeEditUsingForm1.GetString("ProportionalGain", Properties.Settings.Default.Culture);
+            lbIntegralGain.Text = rmRecipeEditUsingForm1.GetString("IntegralGain", Properties.Settings.Default.Culture);
+            lbDervivativeGain.Text = rmRecipeEditUsingForm1.GetString("DerivativeGain", Properties.Settings.Default.Culture);
+
+            lbAdmixsettings.Text = rmRecipeEdit.GetString("AdmixSettings", Properties.Settings.Default.Culture);
+            lbAdmixEnable.Text = rmRecipeEditUsingForm1.GetString("AdmixEnablePercentage", Properties.Settings.Default.Culture);
+            lbAdmixAmount.Text = rmRecipeEditUsingForm1.GetString("AdmixAmount", Properties.Settings.Default.Culture);
+
+            lbMaterialAddition.Text = rmRecipeEdit.GetString("MaterialAddition", Properties.Settings.Default.Culture);
+            lbDryWeight.Text = rmRecipeEditUsingForm1.GetString("DryWeight", Properties.Settings.Default.Culture);
+            lbCementWeight.Text = rmRecipeEditUsingForm1.GetString("CementWeight", Properties.Settings.Default.Culture);
+            lbCementTimout.Text = rmRecipeEditUsingForm1.GetString("CementTimeout", Properties.Settings.Default.Culture);
+
+            lbInitialMixTime.Text = rmRecipeEditUsingForm1.GetString("InitialMixTime", Properties.Settings.Default.Culture);
+            lbPrewetMixTime.Text = rmRecipeEditUsingForm1.GetString("PrewetMixTime", Properties.Settings.Default.Culture);
+            lbDryMixTime.Text = rmRecipeEditUsingForm1.GetString("DryMixTime", Properties.Settings.Default.Culture);
+            lbWetMixTime.Text = rmRecipeEditUsingForm1.GetString("WetMixTime", Properties.Settings.Default.Culture);
+
+            //calculation mode settings
+
+            lbCalculationModeSettings.Text = rmRecipeEdit.GetString("CalculationModeSettings", Properties.Settings.Default.Culture);
+            lbPrewetMoistureOffset.Text = rmRecipeEditUsingForm1.GetString("PrewetMoistureOffset", Properties.Settings.Default.Culture);
+            lbPrewetMoistureGain.Text = rmRecipeEditUsingForm1.GetString("PrewetMoistureGain", Properties.Settings.Default.Culture);
+            lbMoistureOffset1.Text = rmRecipeEditUsingForm1.GetString("MoistureOffset1", Properties.Settings.Default.Culture);
+            lbMoistureGain1.Text = rmRecipeEditUsingForm1.GetString("MoistureGain1", Properties.Settings.Default.Culture);
+            lbMoistureOffset2.Text = rmRecipeEditUsingForm1.GetString("MoistureOffset2", Properties.Settings.Default.Culture);
+            lbMoistureGain2.Text = rmRecipeEditUsingForm1.GetString("MoistureGain2", Properties.Settings.Default.Culture);
+            chUsePrewetWaterForMainWater.Text = rmRecipeEditUsingForm1.GetString("UsePrewetValueForCalc", Properties.Settings.Default.Culture);
+
+            lbTemperatureCorrection.Text = rmRecipeEdit.GetString("TemperatureCorrectionSettings", Properties.Settings.Default.Culture);
+            lbTemperatureSetPoint.Text = rmRecipeEditUsingForm1.GetString("TemperatureSetPoint", Properties.Settings.Default.Culture);
+            lbTemperatureCoefficient.Text = rmRecipeEditUsingForm1.GetString("TemperatureCoefficient", Properties.Settings.Default.Culture);
+
+            lbAutoTrackSettings.Text = rmRecipeEdit.GetString("AutoTrackSettings", Properties.Settings.Default.Culture);
+            chInitialMixEnabled.Text = rmRecipeEditUsingForm1.GetString("ATInitialEnable", Properties.Settings.Default.Culture);
+            chDryMixEnabled.Text = rmRecipeEditUsingForm1.GetString("ATDryEnable", Properties.Settings.Default.Culture);
+            chPrewetEnabled.Text = rmRecipeEditUsingForm1.GetString("ATPrewetEnable", Properties.Settings.Default.Culture);
+            chWetMixEnabled.Text = rmRecipeEditUsingForm1.GetString("ATWetEnable", Properties.Settings.Default.Culture);
+            chLocalAutoTrackControl.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackEnable", Properties.Settings.Default.Culture);
+            LbAutoTrackInitialMixTime.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackInitialMixTime", Properties.Settings.Default.Culture);
+            lbAutoTrackInitialMixDeviation.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackInitialMixDev", Properties.Settings.Default.Culture);
+            lbAutoTrackPrewetMixTime.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackPrewetMixTime", Properties.Settings.Default.Culture);
+            lbAutoTrackPrewetMixDeviation.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackPrewetMixDev", Properties.Settings.Default.Culture);
+            lbAutoTrackDryMixTime.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackDryMixTime", Properties.Settings.Default.Culture);
+            lbAutoTrackDryMixDeviation.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackDryMixDev", Properties.Settings.Default.Culture);
+            lbAutoTrackWetMixTime.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackWetMixTime", Properties.Settings.Default.Culture);
+            lbAutoTrackWetMixDeviation.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackWetMixDev", Properties.Settings.Default.Culture);
+            btnResetCal.Text = rmRecipeEditUsingForm1.GetString("ResetCal", Properties.Settings.Default.Culture);
+            lbUnscaledMode.Text = rmRecipeEdit.GetString("UnscaledMode", Properties.Settings.Default.Culture);
+            btViewCalibrationMix.Text = rmRecipeEdit.GetString("ViewCalibrationMix", Properties.Settings.Default.Culture);
+            lbCalcGain.Text = rmRecipeEdit.GetString("CalcGain", Properties.Settings.Default.Culture);
+            lbCalcOffset.Text = rmRecipeEdit.GetString("CalcOffset", Properties.Settings.Default.Culture);
+            //display Unit
+            language unitOfDisplay = (language)languages;
+            switch (unitOfDisplay)
+            {
+                case language.American:
+                    lbDryWeightUnit.Text = "lb";
+                    lbCementWeightUnit.Text = "lb";
+                    lbTemperatureSetPointUnit.Text = "°F";
+                    lbTemperatureCoefficientUnit.Text = "%/°F";
+                    // A waterMode other than these three strings leaves the water unit labels
+                    // unchanged.
+                    switch (waterMode)
+                    {
+                        case "Metered":
+                            lbPrewetWaterUnit.Text = "Gal";
+                            lbPrewetWtareLimitUnit.Text = "Gal";
+                            lbMainWaterUnit.Text = "Gal";
+                            lbMainWaterLimitUnit.Text = "Gal";
+                            lbMainWaterTrimUnit.Text = "Gal";
+                            break;
+                        case "Timed":
+                            lbPrewetWaterUnit.Text = "s";
+                            lbPrewetWtareLimitUnit.Text = "s";
+                            lbMainWaterUnit.Text = "s";
+                            lbMainWaterLimitUnit.Text = "s";
+                            lbMainWaterTrimUnit.Text = "s";
+                            break;
+                        case "Weighed":
+                            lbPrewetWaterUnit.Text = "lb";
+                            lbPrewetWtareLimitUnit.Text = "lb";
+                            lbMainWaterUnit.Text = "lb";
+                            lbMainWaterLimitUnit.Text = "lb";
+                            lbMainWaterTrimUnit.Text = "lb";
+                            break;
+
+                    }
+
+
+                    break;
+                default:
+                    lbDryWeightUnit.Text = "kg";
+                    lbCementWeightUnit.Text = "kg";
+                    lbTemperatureSetPointUnit.Text = "°C";
+                    lbTemperatureCoefficientUnit.Text = "%/°C";
+                    switch (waterMode)
+                    {
+                        case "Metered":
+                            lbPrewetWaterUnit.Text = "L";
+                            lbPrewetWtareLimitUnit.Text = "L";
+                            lbMainWaterUnit.Text = "L";
+                            lbMainWaterLimitUnit.Text = "L";
+                            lbMainWaterTrimUnit.Text = "L";
+                            break;
+                        case "Timed":
+                            lbPrewetWaterUnit.Text = "s";
+                            lbPrewetWtareLimitUnit.Text = "s";
+                            lbMainWaterUnit.Text = "s";
+                            lbMainWaterLimitUnit.Text = "s";
+                            lbMainWaterTrimUnit.Text = "s";
+                            break;
+                        case "Weighed":
+                            lbPrewetWaterUnit.Text = "kg";
+                            lbPrewetWtareLimitUnit.Text = "kg";
+                            lbMainWaterUnit.Text = "kg";
+                            lbMainWaterLimitUnit.Text = "kg";
+                            lbMainWaterTrimUnit.Text = "kg";
+                            break;
+
+                    }
+                    break;
+            }
+
+
+
+
+
+
+
+            // Setting the initial values above may have raised change handlers. Clearing the flag
+            // here keeps the form from counting as edited just because it was loaded.
+            valueChanged = false;
+            setAccess();
+
+        }
+        /// <summary>
+        /// Puts every gain and offset back to one default pair, 0.18179 gain and -3.6463 offset.
+        /// The pair is also written into the calculation text boxes.
+        /// </summary>
+        private void btnResetCal_Click(object sender, EventArgs e)
+        {
+            nudPrewetMoistureGain.Value = Convert.ToDecimal(0.18179);
+            nudPrewetMoistureOffset.Value = Convert.ToDecimal(-3.6463);
+            nudMoistureOffset1.Value = Convert.ToDecimal(-3.6463);
+            nudMoistureGain1.Value = Convert.ToDecimal(0.18179);
+            nudMoistureOffset2.Value = Convert.ToDecimal(-3.6463);
+            nudMoistureGain2.Value = Convert.ToDecimal(0.18179);
+            txCalGain.Text = "0.18179";
+            txCalOffset.Text = "-3.6463";
+
+
+
+
+            // Targets and tolerances are read from the stored sensor-unit values and converted
+            // with the freshly reset gains and offsets. This makes the displayed moisture follow
+            // the new calibration, so these lines must run after the gains and offsets are set
+            // above.
+            nudMoistureTarget.Value = Convert.ToDecimal(SensorValueConverter.ConvertUSToMoisture(Convert.ToSingle(data["MoistureTarget"]), Convert.ToSingle(nudMoistureGain2.Value),
+                Convert.ToSingle(nudMoistureOffset2.Value)));
+            nudPrewetMoistureTArget.Value = Convert.ToDecimal(SensorValueConverter.ConvertUSToMoisture(Convert.ToSingle(data["PrewetTarget"]), Convert.ToSingle(nudPrewetMoistureGain.Value),
+                Convert.ToSingle(nudPrewetMoistureOffset.Value)));
+            nudPlusTolerance.Value = Convert.ToDecimal(SensorValueConverter.ConvertUSToMoistureNoOffset(Convert.ToSingle(data["PlusTolerance"]), Convert.ToSingle(nudMoistureGain2.Value)));
+            nudMinusTolerance.Value = Convert.ToDecimal(SensorValueConverter.ConvertUSToMoistureNoOffset(Convert.ToSingle(data["MinusTolerance"]), Convert.ToSingle(nudMoistureGain2.Value)));
+            // Deviations are rounded to 2 decimals before being shown, so a saved value may not
+            // come back bit-for-bit after a reset and a save.
+            nudAutoTrackInitialMixDeviation.Value = Math.Round(Convert.ToDecimal(SensorValueConverter.ConvertUSToMoistureNoOffset(Convert.ToSingle(data["LocalAutoTrackInitialMixDev"]), Convert.ToSingle(nudPrewetMoistureGain.Value))), 2);
+            nudAutoTrackPrewetMixDev.Value = Math.Round(Convert.ToDecimal(SensorValueConverter.ConvertUSToMoistureNoOffset(Convert.ToSingle(data["LocalAutoTrackPrewetMixDev"]), Convert.ToSingle(nudPrewetMoistureGain.Value))), 2);
+            nudAutoTrackDryMixDeviation.Value = Math.Round(Convert.ToDecimal(SensorValueConverter.ConvertUSToMoistureNoOffset(Convert.ToSingle(data["LocalAutoTrackDryMixDev"]), Convert.ToSingle(nudMoistureGain1.Value))), 2);
+            nudAutoTrackWetMixDev.Value = Math.Round(Convert.ToDecimal(SensorValueConverter.ConvertUSToMoistureNoOffset(Convert.ToSingle(data["LocalAutoTrackWetMixDev"]), Convert.ToSingle(nudMoistureGain2.Value))), 2);
+            nudTemperatureCoefficient.Value = Convert.ToDecimal(SensorValueConverter.ConvertUSToMoistureNoOffset(Convert.ToSingle(data["TemperatureCoefficient"]), Convert.ToSingle(nudMoistureGain2.Value)));
+
+
+        }
+        private void nudTemperatureCoefficient_ValueChanged(object sender, EventArgs e)
+        {
+            // The displayed coefficient is the stored value times gain 2. This limits the stored
+            // value to 100: with gain 0.18179 the cap is 100 * 0.18179 = 18.179, shown rounded as
+            // 18.2.
+            if (nudTemperatureCoefficient.Value / (Convert.ToDecimal(nudMoistureGain2.Value)) > 100)
+            {
+                // Setting Value here raises this handler again. The rounded cap can sit just above
+                // 100 * gain, so the check may fire a second time before settling.
+                nudTemperatureCoefficient.Value = Math.Round(100 * Convert.ToDecimal(nudMoistureGain2.Value), 1);
+                double tempCo = Convert.ToDouble(nudTemperatureCoefficient.Value);
+                MessageBox.Show(rmRecipeEdit.GetString("TemperatureCoefficientCanNotExceed", Properties.Settings.Default.Culture) + tempCo.ToString(), "Error", MessageBoxButtons.OK,
+MessageBoxIcon.Warning);
+
+            }
+
+            // Any change, including the capped value, marks the form dirty so closing asks whether
+            // to save.
+            valueChanged = true;
+        }
+        private void RecipeEditForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Moving focus to the save button makes the control being edited lose focus first. Its
+            // value is committed and its Leave range check runs before the save prompt reads the
+            // controls.
+            ActiveControl = btnSaveChanges;
+            if (valueChanged == true)
+            {
+
+                saveChanges();
+            }
+        }
+
+        /// <summary>
+        /// Asks before saving. Answering No discards the edits, and the form still closes.
+        /// </summary>
+        private void saveChanges()
+        {
+
+            if (MessageBox.Show(rmRecipeEdit.GetString("DoYouWantToSaveChanges", Properties.Settings.Default.Culture), "Save", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
+            {
+                // Only checks for a duplicate when the number was changed, so a recipe keeping its
+                // own number never clashes with its own row in RecipeCheck.
+                if (Convert.ToInt32(nudRecipeNumber.Value) != Convert.ToInt32(data["RecipeNumber"]))
+                {
+                    foreach (DataRow row in RecipeCheck.Rows)
+                    {
+                        // Compares as double, so a stored number is matched whatever numeric type
+                        // the column holds.
+                        if (Convert.ToDouble(nudRecipeNumber.Value) == Convert.ToDouble(row["RecipeNumber"]))
+                        {
+                            MessageBox.Show(rmRecipeEdit.GetString("RecipeNumberMustBeUnique", Properties.Settings.Default.Culture) + " " + row["RecipeNumber"].ToString() + " " + rmRecipeEdit.GetString("Exists", Properties.Settings.Default.Culture));
+                            // Restores the original number and returns without saving. The closing
+                            // already in progress continues, so the other edits are lost.
+                            nudRecipeNumber.Value = Convert.ToInt32(data["RecipeNumber"]);
+                            return;
+                        }
+                    }
+
+                }
+
+
+                try
+                {
+                    data["RecipeNumber"] = Convert.ToInt32(nudRecipeNumber.Value);
+                    data["RecipeDesc"] = txRecipeDesc.Text;
+                    data["RecipeName"] = txRecipeName.Text;
+                    data["PrewetWater"] = nudPrewetWater.Value;
+                    data["PrewetWaterLimit"] = nudPrewetWaterLimit.Value;
+                    data["PresetWater"] = nudMainWater.Value;
+                    data["WaterLimit"] = nudMainWaterLimit.Value;
+                    data["WaterTrim"] = nudMainWaterTrim.Value;
+                    data["DryWeight"] = nudDryWeight.Value;
+                    data["CementWeight"] = nudCementWeight.Value;
+                    data["CementTimeout"] = nudCementTimeout.Value;
+                    data["InitialMixTime"] = nudInitialMixTime.Value;
+                    data["PrewetMixTime"] = nudPrewetMixTime.Value;
+                    data["MaxDryMixTime"] = nudDryMixTime.Value;
+                    data["MaxWetMixTime"] = nudWetMixTime.Value;
+                    // Check boxes are stored as their CheckState, which is an enum, not a bool.
+                    data["LocalAutoLoopEnabled"] = chLocalAutoControl.CheckState;
+                    data["ControlMethod"] = cbControlMethod.SelectedIndex;
+                    data["PrewetMode"] = cbPrewetControlMethod.SelectedIndex;
+
+
+
+                    // Inverse of ConvertUSToMoisture: sensor value = (moisture - offset) / gain.
+                    // With the reset calibration, a 5% target stores (5 + 3.6463) / 0.18179, about
+                    // 47.56.
+                    data["MoistureTarget"] = ((nudMoistureTarget.Value - Convert.ToDecimal(nudMoistureOffset2.Value)) / Convert.ToDecimal(nudMoistureGain2.Value));
+                    data["PrewetTarget"] = ((nudPrewetMoistureTArget.Value - Convert.ToDecimal(nudPrewetMoistureOffset.Value)) / Convert.ToDecimal(nudPrewetMoistureGain.Value));
+                    // Tolerances are widths, not points, so only the gain is divided out and the
+                    // offset is not subtracted. A 0.5% tolerance with gain 0.18179 stores about
+                    // 2.75.
+                    data["PlusTolerance"] = nudPlusTolerance.Value / Convert.ToDecimal(nudMoistureGain2.Value);
+                    data["MinusTolerance"] = nudMinusTolerance.Value / Convert.ToDecimal(nudMoistureGain2.Value);
+
+                    data["LocalIntegralGain"] = nudIntergralGain.Value;
+                    data["LocalProportionalGAin"] = nudProportionalGain.Value;
+                    data["LocalDerivativeGain"] = nudDerviativeGain.Value;
+                    data["AdmixEnablePercentage"] = nudAdmixEnable.Value;
+                    data["AdmixAmount"] = nudAdmixAmount.Value;
+                    data["TemperaturesetPoint"] = nudTemperatureSetPoint.Value;
+                    // Divides by the same gain 2 used when loading, so the coefficient is stored
+                    // in sensor units. A zero gain makes this throw, and the catch below shows the
+                    // error and leaves the form open.
+                    data["TemperatureCoefficient"] = nudTemperatureCoefficient.Value / Convert.ToDecimal(nudMoistureGain2.Value);
+                    data["UsePrewetValueForCalc"] = chUsePrewetWaterForMainWater.CheckState;
+                    data["LocalAutoTrackEnable"] = chLocalAutoTrackControl.CheckState;
+                    data["ATInitialEnable"] = chInitialMixEnabled.CheckState;
+                    data["ATPrewetEnable"] = chPrewetEnabled.CheckState;
+                    data["ATDryEnable"] = chDryMixEnabled.CheckState;
+                    data["ATWetEnable"] = chWetMixEnabled.CheckState;
+                    data["LocalAutoTrackInitialMixTime"] = nudAutoTrackInitialMixTime.Value;
+                    // Each deviation uses the same gain it was loaded with: prewet gain for
+                    // initial and prewet, gain 1 for dry, gain 2 for wet. Changing one side
+                    // without the other would alter the stored value on every save.
+                    data["LocalAutoTrackInitialMixDev"] = nudAutoTrackInitialMixDeviation.Value / Convert.ToDecimal(nudPrewetMoistureGain.Value);
+                    data["LocalAutoTrackPrewetMixTime"] = nudAutoTrackPrewetMixTime.Value;
+                    data["LocalAutoTrackPrewetMixDev"] = nudAutoTrackPrewetMixDev.Value / Convert.ToDecimal(nudPrewetMoistureGain.Value);
+                    data["LocalAutoTrackDryMixTime"] = nudAutoTrackDryMixTime.Value;
+                    data["LocalAutoTrackDryMixDev"] = nudAutoTrackDryMixDeviation.Value / Convert.ToDecimal(nudMoistureGain1.Value);
+                    data["LocalAutoTrackWetMixTime"] = nudAutoTrackwetMixTime.Value;
+                    data["LocalAutoTrackWetMixDev"] = nudAutoTrackWetMixDev.Value / Convert.ToDecimal(nudMoistureGain2.Value);
+                    data["PrewetMoistureOffset"] = Convert.ToDecimal(nudPrewetMoistureOffset.Value);
+                    data["PrewetMoistureGain"] = Convert.ToDecimal(nudPrewetMoistureGain.Value);
+                    data["MoistureOffset1"] = Convert.ToDecimal(nudMoistureOffset1.Value);
+                    data["MoistureGain1"] = Convert.ToDecimal(nudMoistureGain1.Value);
+                    data["MoistureOffset2"] = Convert.ToDecimal(nudMoistureOffset2.Value);
+                    data["MoistureGain2"] = Convert.ToDecimal(nudMoistureGain2.Value);
+                    // Convert.ToDecimal on the text throws for empty or non-numeric input. The
+                    // catch shows the error, and by then earlier fields have already been written
+                    // to the row.
+                    data["CalcGain"] = Convert.ToDecimal(txCalGain.Text);
+                    data["CalcOffset"] = Convert.ToDecimal(txCalOffset.Text);
+
+                    // The row edit is committed only after every field converts. valueChanged is
+                    // cleared before Close, so the nested FormClosing does not prompt again.
+                    data.EndEdit();
+                    valueChanged = false;
+                    Close();
+                    return;
+                }
+                catch (Exception err)
+                {
+                    // On failure valueChanged stays true, but this closing still goes ahead.
+                    MessageBox.Show(err.ToString());
+                }
+            }
+        }
+        private void ValueChanged(object sender, EventArgs e)
+        {
+            valueChanged = true;
+        }
+        private void selectedValueStored()
+        {
+
+        }
+
+
+
+        private void nudAutoTrackWetMixDev_Leave(object sender, EventArgs e)
+        {
+            convertMoistureToUS convertMoistureToUS = new convertMoistureToUS();
+            bool status = convertMoistureToUS.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackWetMixDev.Value), Convert.ToDecimal(nudMoistureGain2.Value));
+            // The largest allowed deviation is 100 sensor units shown as moisture, rounded down.
+            // For example, gain 0.18179 gives floor(18.179) = 18.
+            double MaximumValue = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value));
+
+            // A true status means the entered deviation is out of range. The value is then clamped
+            // to the maximum and a message is shown.
+            if (status == true)
+            {
+                MessageBox.Show(rmRecipeEdit.GetString("WetMixDeviation", Properties.Settings.Default.Culture) + rmRecipeEdit.GetString("IsOutOfRange", Properties.Settings.Default.Culture) + " " + rmRecipeEdit.GetString("MaximumValue", Properties.Settings.Default.Culture) + " " + MaximumValue.ToString());
+                nudAutoTrackWetMixDev.Value = Convert.ToDecimal(MaximumValue);
+            }
+        }
+
+        private void nudAutoTrackDryMixDeviation_Leave(object sender, EventArgs e)
+        {
+            convertMoistureToUS convertMoistureToUS = new convertMoistureToUS();
+            bool status = convertMoistureToUS.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackDryMixDeviation.Value), Convert.ToDecimal(nudMoistureGain1.Value));
+            // Dry mix deviation is limited using gain 1, the same gain used to convert it when
+            // saving.
+            double MaximumValue = Math.Floor(100 * Convert.ToDouble(nudMoistureGain1.Value));
+
+            if (status == true)
+            {
+                MessageBox.Show(rmRecipeEdit.GetString("DryMixDeviation", Properties.Settings.Default.Culture) + rmRecipeEdit.GetString("IsOutOfRange", Properties.Settings.Default.Culture) + " " + rmRecipeEdit.GetString("MaximumValue", Properties.Settings.Default.Culture) + " " + MaximumValue.ToString());
+                nudAutoTrackDryMixDeviation.Value = Convert.ToDecimal(MaximumValue);
+            }
+        }
+    }
+}
