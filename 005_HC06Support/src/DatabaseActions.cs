@@ -7,7 +7,7 @@ using System.Management;
 using System.Linq.Expressions;
 using System.Threading;
 using DataBaseOperations;
-using Enums = Converters.Enums;
+using Enums = HC06Support.Enums;
 using NumericConverter = Converters.NumericConverter;
 
 

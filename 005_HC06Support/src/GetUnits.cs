@@ -1,4 +1,4 @@
-using Enums;
+using static HC06Support.Enums;
 using System.Data;
 
 namespace HC06Support
