@@ -39,8 +39,11 @@ namespace CustomControls
             }
             set
             {
+                bool changed = check != value;
                 check = value;
                 Refresh();
+                if (changed)
+                    CheckChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
