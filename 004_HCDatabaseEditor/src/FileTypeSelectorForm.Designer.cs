@@ -47,7 +47,7 @@ namespace HCDatabaseEditor
             this.btnOK.Location = new System.Drawing.Point(30, 124);
             this.btnOK.Name = "btnOK";
             this.btnOK.RepeatActionSpeed = 0;
-            this.btnOK.ScrollDirection = CustomControls.DalvevioButton.ScrollType.VerticalOnly;
+            this.btnOK.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.btnOK.SecondShade = System.Drawing.Color.SkyBlue;
             this.btnOK.Size = new System.Drawing.Size(150, 39);
             this.btnOK.TabIndex = 0;
@@ -63,7 +63,7 @@ namespace HCDatabaseEditor
             this.btnCancel.Location = new System.Drawing.Point(202, 124);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.RepeatActionSpeed = 0;
-            this.btnCancel.ScrollDirection = CustomControls.DalvevioButton.ScrollType.VerticalOnly;
+            this.btnCancel.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.btnCancel.SecondShade = System.Drawing.Color.SkyBlue;
             this.btnCancel.Size = new System.Drawing.Size(150, 39);
             this.btnCancel.TabIndex = 1;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.IO;
 using System.Data.SqlServerCe;
 using System.Data;
-using System.Windows;
 
 namespace HCDatabaseEditor
 {

@@ -1,16 +1,11 @@
 using System;
 using HC06Support;
-using LorvolinConfigurationManager;
 using System.Data;
 using System.Resources;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
 using DataBaseOperations;
-using DataAccess;
-using DBConverterControl;
-using DatabaseConverters;
-using CrossThreadSupport;
 using Converters;
 
 namespace HCDatabaseEditor

@@ -1,7 +1,7 @@
 using System.Data;
 using DataBaseOperations;
 using HC06Support;
-using HC06Support.Enums;
+using static HC06Support.Enums;
 using Converters;
 namespace HCDatabaseEditor;
 

@@ -1126,7 +1126,7 @@ namespace HCDatabaseEditor
             this.btnResetCal.Location = new System.Drawing.Point(62, 238);
             this.btnResetCal.Name = "btnResetCal";
             this.btnResetCal.RepeatActionSpeed = 0;
-            this.btnResetCal.ScrollDirection = CustomControls.DalvevioButton.ScrollType.Off;
+            this.btnResetCal.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.btnResetCal.SecondShade = System.Drawing.Color.SkyBlue;
             this.btnResetCal.Size = new System.Drawing.Size(150, 30);
             this.btnResetCal.TabIndex = 52;
@@ -1247,7 +1247,7 @@ namespace HCDatabaseEditor
             this.btViewCalibrationMix.Location = new System.Drawing.Point(805, 38);
             this.btViewCalibrationMix.Name = "btViewCalibrationMix";
             this.btViewCalibrationMix.RepeatActionSpeed = 0;
-            this.btViewCalibrationMix.ScrollDirection = CustomControls.DalvevioButton.ScrollType.Off;
+            this.btViewCalibrationMix.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.btViewCalibrationMix.SecondShade = System.Drawing.Color.SkyBlue;
             this.btViewCalibrationMix.Size = new System.Drawing.Size(150, 29);
             this.btViewCalibrationMix.TabIndex = 50;
@@ -1774,7 +1774,7 @@ namespace HCDatabaseEditor
             this.btnCancelChanges.Location = new System.Drawing.Point(186, 570);
             this.btnCancelChanges.Name = "btnCancelChanges";
             this.btnCancelChanges.RepeatActionSpeed = 51;
-            this.btnCancelChanges.ScrollDirection = CustomControls.DalvevioButton.ScrollType.Off;
+            this.btnCancelChanges.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.btnCancelChanges.SecondShade = System.Drawing.Color.SkyBlue;
             this.btnCancelChanges.Size = new System.Drawing.Size(125, 30);
             this.btnCancelChanges.TabIndex = 1;
@@ -1790,7 +1790,7 @@ namespace HCDatabaseEditor
             this.btnSaveChanges.Location = new System.Drawing.Point(37, 570);
             this.btnSaveChanges.Name = "btnSaveChanges";
             this.btnSaveChanges.RepeatActionSpeed = 0;
-            this.btnSaveChanges.ScrollDirection = CustomControls.DalvevioButton.ScrollType.Off;
+            this.btnSaveChanges.ScrollDirection = CustomControls.DalvevioButton.ScrollType.None;
             this.btnSaveChanges.SecondShade = System.Drawing.Color.SkyBlue;
             this.btnSaveChanges.Size = new System.Drawing.Size(131, 30);
             this.btnSaveChanges.TabIndex = 50;

@@ -1,11 +1,11 @@
-using EnumsChart;
+using static HCDatabaseEditor.EnumsChart;
 using HC06Support;
 using System.Data;
-using System.Diagnostics.Metrics;
 using static System.Net.Mime.MediaTypeNames;
 using System.ComponentModel;
 using System.Windows.Forms.DataVisualization.Charting;
 using static HC06Support.Enums;
+using Action = HC06Support.Enums.Action;
 using CustomControls;
 namespace HCDatabaseEditor
 {
@@ -393,7 +393,7 @@ namespace HCDatabaseEditor
             {
                 // Unboxing to the enum works only if the column holds the enum's underlying
                 // integer type. A column of any other numeric type throws InvalidCastException.
-                if (((Action)row["Action"]) == Action.Fillto)
+                if (((Action)row["Action"]) == Action.CoarseAndFineValveOn)
                 {
                     chWaterAddition.Series[chartSeries.CoarseAndFineValve.ToString()].Points.AddXY((DateTime)row["EntryTime"], Convert.ToDouble(row["WaterAmount"]));
                 }
@@ -434,12 +434,12 @@ namespace HCDatabaseEditor
             {
                 // This series takes every action that no other series claims. Any new Action value
                 // is plotted as valves closed unless it is added to this exclusion list.
-                if (((Action)row["Action"] != Action.Fillto &&
-                    ((Action)row["Action"] != Action.MixEnd &&
-                    ((Action)row["Action"] != Action.PrewetWater &&
+                if (((Action)row["Action"] != Action.CoarseAndFineValveOn &&
+                    ((Action)row["Action"] != Action.FineValveOnlyOn &&
+                    ((Action)row["Action"] != Action.PreWetWater &&
                     ((Action)row["Action"] != Action.Trimming &&
-                    ((Action)row["Action"] != Action.PrewetCoarseAndFine &&
-                    ((Action)row["Action"] != Action.PrewetFine)))))))
+                    ((Action)row["Action"] != Action.PreWetCoarseAndFineValve &&
+                    ((Action)row["Action"] != Action.PreWetFineValve)))))))
                 {
                     chWaterAddition.Series[chartSeries.ValvesClosed.ToString()].Points.AddXY(Convert.ToDateTime(row["EntryTime"]), Convert.ToDouble(row["WaterAmount"]));
                 }
@@ -478,7 +478,7 @@ namespace HCDatabaseEditor
             {
                 // MixEnd rows are plotted as fine valve open, which is why they are kept out of
                 // the valves-closed list.
-                if (((Action)row["Action"] == Action.MixEnd))
+                if (((Action)row["Action"] == Action.FineValveOnlyOn))
                 {
                     chWaterAddition.Series[chartSeries.FineValveOpen.ToString()].Points.AddXY(Convert.ToDateTime(row["EntryTime"]), Convert.ToDouble(row["WaterAmount"]));
                 }
@@ -515,7 +515,7 @@ namespace HCDatabaseEditor
 
             foreach (DataRow row in WaterMixTraces[0].Rows)
             {
-                if (((Action)row["Action"] == Action.PrewetWater))
+                if (((Action)row["Action"] == Action.PreWetWater))
                 {
                     chWaterAddition.Series[chartSeries.PreWetWater.ToString()].Points.AddXY(Convert.ToDateTime(row["EntryTime"]), Convert.ToDouble(row["WaterAmount"]));
                 }
@@ -589,7 +589,7 @@ namespace HCDatabaseEditor
 
             foreach (DataRow row in WaterMixTraces[0].Rows)
             {
-                if (((Action)row["Action"] == Action.PrewetCoarseAndFine))
+                if (((Action)row["Action"] == Action.PreWetCoarseAndFineValve))
                 {
                     chWaterAddition.Series[chartSeries.PrewetCoarseAndFine.ToString()].Points.AddXY(Convert.ToDateTime(row["EntryTime"]), Convert.ToDouble(row["WaterAmount"]));
                 }
@@ -626,7 +626,7 @@ namespace HCDatabaseEditor
 
             foreach (DataRow row in WaterMixTraces[0].Rows)
             {
-                if (((Action)row["Action"] == Action.PrewetFine))
+                if (((Action)row["Action"] == Action.PreWetFineValve))
                 {
                     chWaterAddition.Series[chartSeries.PreWetFine.ToString()].Points.AddXY(Convert.ToDateTime(row["EntryTime"]), Convert.ToDouble(row["WaterAmount"]));
                 }
