@@ -1,4 +1,5 @@
 using System;
+using Converters;
 using DBConverterWPF.Enums;
 
 namespace DBConverterWPF

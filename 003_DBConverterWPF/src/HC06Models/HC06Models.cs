@@ -26,6 +26,7 @@ namespace DBConverterWPF.HC06Models
         [Required]
         [PrimaryKey]
         [AutoIncrement]
+        [Identity]
         public int ID { get; set; }
 
         public DateTime EntryTime { get; set; }
@@ -295,6 +296,7 @@ namespace DBConverterWPF.HC06Models
         [Required]
         [PrimaryKey]
         [AutoIncrement]
+        [Identity]
         public int ID { get; set; }
 
         /// <summary>
