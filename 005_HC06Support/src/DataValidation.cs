@@ -40,8 +40,8 @@ public static class DataValidation
         return ValueToCheck;
     }
     /// <summary>
-    /// Unlike the int and double overloads, a value equal to MaxValue is also replaced. Both limits
-    /// are truncated toward zero, so a MaxValue of 9.7 clamps to 9, below the limit itself.
+    /// Both limits are truncated toward zero, so a MaxValue of 9.7 clamps to 9, below the limit
+    /// itself.
     /// </summary>
     public static float RangeCheckAndLimit(float ValueToCheck, float MinValue, float MaxValue)
     {
@@ -49,7 +49,7 @@ public static class DataValidation
         {
             ValueToCheck = Convert.ToSingle(Math.Truncate(MinValue));
         }
-        else if (ValueToCheck >= MaxValue)
+        else if (ValueToCheck > MaxValue)
         {
             ValueToCheck = Convert.ToSingle(Math.Truncate(MaxValue));
         }
@@ -267,13 +267,12 @@ public static class DataValidation
     }
 
     /// <summary>
-    /// Fails only when the text is not an int. The parsed number is never compared with iMinValue
-    /// or iMaxValue, which appear only in the message.
+    /// Fails when the text is not an int or lies outside iMinValue to iMaxValue (inclusive).
     /// </summary>
     public static void CheckIntegerTextEntry(string strTextToCheck, int iMinValue, int iMaxValue, CultureInfo Culture)
     {
         int iValueToCheck;
-        if (!int.TryParse(strTextToCheck, out iValueToCheck))
+        if (!int.TryParse(strTextToCheck, out iValueToCheck) || iValueToCheck < iMinValue || iValueToCheck > iMaxValue)
         {
             throw new ApplicationException(rm.GetString("OutOfRangeDesc1Text", Culture) + " " + iMinValue + " " + rm.GetString("OutOfRangeDesc2Text", Culture) + " " + iMaxValue);
         }
