@@ -1271,7 +1271,7 @@ namespace HC06Support
             // Convert the columns resulting from the pre r5 version
             if (DataSetToSqlCE.GetColumnType("MixLog", "DryWeight", FileName, "Dalvevio") == "System.Int32")
             {
-                SQLCETasks.ColumnConvert("MixLog", "DryWeight", "System.Single", FileName, "Dalvevio");
+                SQLCETasks.ColumnConvert("MixLog", "DryWeight", "float", FileName, "Dalvevio");
             }
 
             DataSetToSqlCE.ColumnCreate("MixLog", "PrewetControlMethod", "Preset", 255, DataSetToCheck, FileName, "Dalvevio");
@@ -1426,6 +1426,8 @@ namespace HC06Support
 
                 }
                 // Reload the mix trace and mix log tables into the dataset
+                DataSetToCheck.Tables["MixTrace"].Clear();
+                DataSetToCheck.Tables["MixLog"].Clear();
                 FillDataSet("MixTrace", "ID", DataSetToCheck, FileName, "Dalvevio");
                 FillDataSet("MixLog", "ID", DataSetToCheck, FileName, "Dalvevio");
             }
