@@ -9,7 +9,7 @@ runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 status=0
 for dll in tests/*/bin/Debug/net48/*.Tests.dll; do
     [ -e "$dll" ] || continue
-    xvfb-run -a mono "$runner" "$dll" -noshadow || status=1
+    timeout 900 xvfb-run -a mono "$runner" "$dll" -noshadow || status=1
 done
 for project in tests/*/*.csproj; do
     if grep -q "<TargetFramework>net10.0" "$project"; then

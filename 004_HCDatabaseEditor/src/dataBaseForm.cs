@@ -90,7 +90,16 @@ namespace HCDatabaseEditor
             DataTable mixLog = mixLogViews.GetMixLog();
             mixLog.DefaultView.Sort = "EntryTime DESC";
             dgvMixLog.DataSource = mixLog.DefaultView;
+            ShowMixLogColumns();
+        }
 
+        /// <summary>
+        /// Column headers in the user's language; the measurement mode columns only for a sensor
+        /// that logged them. Runs again whenever the grid binds its columns anew.
+        /// </summary>
+        private void ShowMixLogColumns()
+        {
+            var group = (MixLogDisplayGroup)Math.Max(0, cbDisplayGroup.SelectedIndex);
             bool modes = new MeasurementModeCheck().ModeCheckMixLog(hC06DatabaseDataSet.MixLog);
             foreach (DataGridViewColumn column in dgvMixLog.Columns)
             {
@@ -314,6 +323,7 @@ namespace HCDatabaseEditor
             dgvRecipes = AddGrid(tabRecipes, "dgvRecipes");
             dgvMixLog = AddGrid(tabMixLog, "dgvMixLog");
             dgvSystemParameters = AddGrid(tabSystemParameters, "dgvSystemParameters");
+            dgvMixLog.DataBindingComplete += (sender, e) => ShowMixLogColumns();
 
             Controls.Add(tabControl);
             Controls.Add(tools);
