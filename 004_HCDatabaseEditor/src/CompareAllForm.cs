@@ -55,8 +55,8 @@ namespace HCDatabaseEditor
 
             // last calibration mix time stamp
             int currentUsedCalMixID = (int)database.Recipes.FindByRecipeNumber(recipeNumber)["CalibrationMixID"];
-            // Single() throws if the recipe has no calibration mix row or more than one.
-            HC06DatabaseDataSet.MixLogRow lastCalMix = database.MixLog.Where(calibrationMixRow => (int)calibrationMixRow["RecipeNumber"] == recipeNumber && (bool)calibrationMixRow["CalibrationMix"]).Single();
+            // Single() throws if no mix log has the recipe's calibration mix ID.
+            HC06DatabaseDataSet.MixLogRow lastCalMix = database.MixLog.Where(calibrationMixRow => calibrationMixRow.ID == currentUsedCalMixID).Single();
 
 
             btnResetZoom.Text = "Reset Graph";

@@ -105,8 +105,6 @@ namespace HCDatabaseEditor
 
             try
             {
-                // columnCount is never reset between rows, so once the first row has used every
-                // index the guard is false and later rows write nothing.
                 int columnCount = 0;
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.DefaultExt = "txt";
@@ -124,6 +122,7 @@ namespace HCDatabaseEditor
    
                     foreach (DataRow row in DataTableSource.Rows)
                     {
+                        columnCount = 0;
 
                         foreach (DataColumn column in DataTableSource.Columns)
                         {
@@ -205,10 +204,8 @@ namespace HCDatabaseEditor
 
                         }
                     }
-                    // After the loop i equals the row count, so this range ends at row count + 1.
-                    // With 5 rows it reaches G6 while the data runs to row 7, leaving the last row
-                    // unformatted.
-                    Microsoft.Office.Interop.Excel.Range columns = worksheet.Range["A1", "G" + (i + 1).ToString()];
+                    // After the loop i equals the row count, and the last data row is i + 2.
+                    Microsoft.Office.Interop.Excel.Range columns = worksheet.Range["A1", "G" + (i + 2).ToString()];
                     columns.WrapText = true;
                     columns.HorizontalAlignment = XlHAlign.xlHAlignLeft;
                 }
@@ -286,9 +283,7 @@ namespace HCDatabaseEditor
                     // readers see them as one line.
                     SW.Write("Dalvevio " + Title + " \r  Created on:  " + System.DateTime.Now.ToString() + "\r"); // Date + Title for the CSV file
                     col = dgv.Columns.Count;
-                    // The loop stops at col - 1, so the last column's header is never written and
-                    // the header line has one field fewer than the data lines.
-                    for (int i = 0; i < col - 1; i++)
+                    for (int i = 0; i < col; i++)
                     {
                         SW.Write(dgv.Columns[i].HeaderText.ToString() + ",");
 
@@ -354,7 +349,7 @@ namespace HCDatabaseEditor
                     SW.Write("Dalvevio " + Title + " \r  Created on:  " + System.DateTime.Now.ToString() + "\r"); // Date + Title for the TSV file
                     col = dgv.Columns.Count;
                     // As with the CSV export, the last column's header is left out.
-                    for (int i = 0; i < col - 1; i++)
+                    for (int i = 0; i < col; i++)
                     {
                         SW.Write(dgv.Columns[i].HeaderText.ToString() + "\t");
 
@@ -483,7 +478,7 @@ namespace HCDatabaseEditor
                     StreamWriter SW = new StreamWriter(sfd.FileName);
                     SW.Write("Dalvevio " + Title + " \r  Created on:  " + System.DateTime.Now.ToString() + "\r"); // Date + Title for the CSV file
                     col = dgv.Columns.Count;
-                    for (int i = 0; i < col - 1; i++)
+                    for (int i = 0; i < col; i++)
                     {
                         //As for .SaveDGVToText, if not the top access level, then
                         //only write header for COlumns we don't want to protect
@@ -499,9 +494,6 @@ namespace HCDatabaseEditor
 
                         for (int j = 0; j < col; j++)
                         {
-                            // The protection check sits inside the null test, so a null cell in a
-                            // protected column still writes a comma and the data line gets out of
-                            // step with the filtered header.
                             if (dgv.Rows[i].Cells[j].Value != null)
                             {
                                 //If not full access, only write
@@ -520,7 +512,7 @@ namespace HCDatabaseEditor
                                     }
                                 }
                             }
-                            else
+                            else if (!((dgv.Columns[j].Name.Contains("ModeA") || dgv.Columns[j].Name.Contains("ModeI")) && CSVAccessLevel != 2))
                             {
                                 SW.Write(",");
                             }
@@ -555,7 +547,7 @@ namespace HCDatabaseEditor
                     StreamWriter SW = new StreamWriter(sfd.FileName);
                     SW.Write("Dalvevio " + Title + " \r  Created on:  " + System.DateTime.Now.ToString() + "\r"); // Date + Title for the TSV file
                     col = dgv.Columns.Count;
-                    for (int i = 0; i < col - 1; i++)
+                    for (int i = 0; i < col; i++)
                     {
                         //As for .SaveDGVToText, if not the top access level, then
                         //only write header for COlumns we don't want to protect
@@ -572,8 +564,6 @@ namespace HCDatabaseEditor
 
                         for (int j = 0; j < col; j++)
                         {
-                            // As in the CSV version, null cells in protected columns still write a
-                            // tab, so the columns can shift against the header.
                             if (dgv.Rows[i].Cells[j].Value != null)
                             {
                                 //If not full access, only write
@@ -592,7 +582,7 @@ namespace HCDatabaseEditor
                                     }
                                 }
                             }
-                            else
+                            else if (!((dgv.Columns[j].Name.Contains("ModeA") || dgv.Columns[j].Name.Contains("ModeI")) && TSVAccessLevel != 2))
                             {
                                 SW.Write("\t");
                             }
