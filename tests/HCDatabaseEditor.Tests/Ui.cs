@@ -65,7 +65,6 @@ internal sealed class Answers : IDisposable
     private readonly ConcurrentQueue<Action<Form>> answers;
     private readonly Thread watcher;
     private volatile bool stop;
-    public readonly ConcurrentQueue<string> Texts = new ConcurrentQueue<string>();
 
     public Answers(params Action<Form>[] answers)
     {
@@ -83,7 +82,6 @@ internal sealed class Answers : IDisposable
             {
                 if (form.Modal && form.Visible && seen.Add(form) && answers.TryDequeue(out Action<Form> answer))
                 {
-                    Texts.Enqueue(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)));
                     form.BeginInvoke(answer, form);
                 }
             }
