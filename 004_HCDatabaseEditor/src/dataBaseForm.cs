@@ -46,6 +46,7 @@ namespace HCDatabaseEditor
         /// </summary>
         private void OpenDatabase(string path)
         {
+            hC06DatabaseDataSet = new HC06DatabaseDataSet();
             DatabaseActions.OpenDataBase(hC06DatabaseDataSet, path);
             DatabaseActions.SystemColumnCheck(hC06DatabaseDataSet, path);
             DatabaseActions.RecipeColumnCheck((HC06Support.Enums.Language)LanguageUsed, (HC06Support.Enums.WaterModeType)SystemWaterMode, hC06DatabaseDataSet, path);

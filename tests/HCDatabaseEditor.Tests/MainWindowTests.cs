@@ -234,4 +234,18 @@ public class MainWindowTests : IDisposable
         Assert.False(SQLCETasks.ColumnExists("MixLog", "ID", legacy, "Dalvevio"));
         Assert.Equal(3, SQLCETasks.GetRowCount("MixLog", legacy, "Dalvevio"));
     }
+
+    [Fact]
+    public void PreIdFileOpenedAfterAnotherGainsItsMixLogIds()
+    {
+        Open();
+        Ui.Click(main, "btnSaveLegacy");
+        string legacy = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "_Legacy.sdf");
+        using (new Answers(Answers.SaveAs(legacy, "Open")))
+            Ui.Click(main, "btnOpen");
+        var data = new DataSet();
+        DatabaseActions.OpenDataBase(data, legacy);
+        Assert.Equal(new[] { 1, 2, 3 }, data.Tables["MixLog"].Rows.Cast<DataRow>().Select(r => (int)r["ID"]).OrderBy(n => n));
+        Assert.Equal(new[] { 1, 2, 3 }, Grid("dgvMixLog").Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["ID"].Value).OrderBy(n => n));
+    }
 }

@@ -99,11 +99,11 @@ internal sealed class Answers : IDisposable
     public static Action<Form> Press(string text) => form =>
         form.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
 
-    /// <summary>Types a path into a file dialog and saves.</summary>
-    public static Action<Form> SaveAs(string path) => form =>
+    /// <summary>Types a path into a file dialog and saves (or presses the dialog's other button).</summary>
+    public static Action<Form> SaveAs(string path, string button = "Save") => form =>
     {
         form.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-        Press("Save")(form);
+        Press(button)(form);
     };
 
     /// <summary>Checks an option of one of the editor's option forms and presses its OK.</summary>
