@@ -19,10 +19,13 @@ public class MainWindowTests : IDisposable
         return main;
     }
 
-    private DataSet Reread()
+    /// <summary>The copy that "Save legacy copy" writes beside the file.</summary>
+    private string Legacy => Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "_Legacy.sdf");
+
+    private DataSet Reread(string file = null)
     {
         var data = new DataSet();
-        DatabaseActions.OpenDataBase(data, path);
+        DatabaseActions.OpenDataBase(data, file ?? path);
         return data;
     }
 
@@ -230,9 +233,8 @@ public class MainWindowTests : IDisposable
     {
         Open();
         Ui.Click(main, "btnSaveLegacy");
-        string legacy = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "_Legacy.sdf");
-        Assert.False(SQLCETasks.ColumnExists("MixLog", "ID", legacy, "Dalvevio"));
-        Assert.Equal(3, SQLCETasks.GetRowCount("MixLog", legacy, "Dalvevio"));
+        Assert.False(SQLCETasks.ColumnExists("MixLog", "ID", Legacy, "Dalvevio"));
+        Assert.Equal(3, SQLCETasks.GetRowCount("MixLog", Legacy, "Dalvevio"));
     }
 
     [Fact]
@@ -240,12 +242,9 @@ public class MainWindowTests : IDisposable
     {
         Open();
         Ui.Click(main, "btnSaveLegacy");
-        string legacy = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "_Legacy.sdf");
-        using (new Answers(Answers.SaveAs(legacy, "Open")))
+        using (new Answers(Answers.SaveAs(Legacy, "Open")))
             Ui.Click(main, "btnOpen");
-        var data = new DataSet();
-        DatabaseActions.OpenDataBase(data, legacy);
-        Assert.Equal(new[] { 1, 2, 3 }, data.Tables["MixLog"].Rows.Cast<DataRow>().Select(r => (int)r["ID"]).OrderBy(n => n));
+        Assert.Equal(new[] { 1, 2, 3 }, Reread(Legacy).Tables["MixLog"].Rows.Cast<DataRow>().Select(r => (int)r["ID"]).OrderBy(n => n));
         Assert.Equal(new[] { 1, 2, 3 }, Grid("dgvMixLog").Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["ID"].Value).OrderBy(n => n));
     }
 }
