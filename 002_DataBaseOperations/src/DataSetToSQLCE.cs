@@ -43,10 +43,9 @@ namespace DataBaseOperations
                             }
                             catch (Exception)
                             {
-                                // A failed update is rolled back and not rethrown; the outer catch
-                                // also hides open or command-building errors, so the caller cannot
-                                // tell success from failure.
+                                // A failed update is rolled back and passed on to the caller.
                                 transaction.Rollback();
+                                throw;
                             }
                         }
                     }
@@ -54,6 +53,7 @@ namespace DataBaseOperations
             }
             catch
             {
+                throw;
             }
         }
 
@@ -75,9 +75,9 @@ namespace DataBaseOperations
                     // in after the table name to keep the archived row's original ID; this relies
                     // on the generated text containing "] (" and "VALUES (" exactly once each.
                     Adapter.InsertCommand.CommandText = Adapter.InsertCommand.CommandText.Replace("] (", "] (ID,");
-                    // The @ID parameter is only named in the text here; the adapter must still
-                    // hold a parameter bound to the ID source column for the insert to run.
+                    // The @ID parameter named in the text is bound to the ID source column.
                     Adapter.InsertCommand.CommandText = Adapter.InsertCommand.CommandText.Replace("VALUES (", "VALUES (@ID,");
+                    Adapter.InsertCommand.Parameters.Add(new SqlCeParameter("@ID", SqlDbType.Int, 4, "ID"));
                     //Beginning the transaction (needed for all following operations).
                     using (SqlCeTransaction transaction = con.BeginTransaction(IsolationLevel.RepeatableRead))
                     {
@@ -95,9 +95,10 @@ namespace DataBaseOperations
                         }
                         catch
                         {
-                            // Any failure during the update is rolled back and swallowed, so the
-                            // caller gets no sign that nothing was archived.
+                            // Any failure during the update is rolled back and passed on to the
+                            // caller.
                             transaction.Rollback();
+                            throw;
                         }
                     }
                 }

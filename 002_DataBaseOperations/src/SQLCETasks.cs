@@ -9,17 +9,15 @@ namespace DataBaseOperations
         public static string CreateConnectionString(string Path, string Password)
         {
             // The path is double-quoted and the password single-quoted inside the connection
-            // string.
-            string conString = string.Format(@"DataSource=""{0}""; Password='{1}'", Path, Password);
+            // string, with any apostrophe in it doubled.
+            string conString = string.Format(@"DataSource=""{0}""; Password='{1}'", Path, Password.Replace("'", "''"));
             return conString;
         }
 
         //Wraps a table or column name in brackets so it cannot alter the statement.
         internal static string QuoteIdentifier(string Name)
         {
-            // A name already wrapped in brackets is returned as it is, so quoting twice does not
-            // nest brackets.
-            if (string.IsNullOrEmpty(Name) || (Name.StartsWith("[") && Name.EndsWith("]")))
+            if (string.IsNullOrEmpty(Name))
                 return Name;
             // A closing bracket inside the name is doubled, which is how it is escaped within a
             // bracketed identifier.

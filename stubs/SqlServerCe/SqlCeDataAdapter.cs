@@ -99,8 +99,8 @@ namespace System.Data.SqlServerCe
         }
 
         /// <summary>
-        /// INSERT INTO [Table] ([Column], ...) VALUES (@Column, ...) without the identity column,
-        /// which the database numbers; its parameter is still held, bound to its source column.
+        /// INSERT INTO [Table] ([Column], ...) VALUES (@Column, ...) without the identity column
+        /// and its parameter, as the database numbers it.
         /// </summary>
         public SqlCeCommand GetInsertCommand()
         {
@@ -108,7 +108,7 @@ namespace System.Data.SqlServerCe
             var written = columns.Where(c => c != identity).ToList();
             SqlCeCommand command = NewCommand("INSERT INTO " + Bracket(table) + " (" + string.Join(", ", written.Select(Bracket)) +
                 ") VALUES (" + string.Join(", ", written.Select(c => ParameterName(c))) + ")");
-            foreach (string column in columns)
+            foreach (string column in written)
                 AddParameter(command, column, DataRowVersion.Current);
             return command;
         }

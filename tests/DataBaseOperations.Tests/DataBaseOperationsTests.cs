@@ -51,6 +51,9 @@ public class DataBaseOperationsTests
             connection.Open();
             Assert.Equal(path, connection.DataSource);
         }
+        // An apostrophe in the password leaves the connection string readable.
+        using (var connection = new SqlCeConnection(SQLCETasks.CreateConnectionString(path, "it's")))
+            connection.Open();
     }
 
     [Fact]
@@ -65,6 +68,9 @@ public class DataBaseOperationsTests
         Assert.True(SQLCETasks.ColumnExists("Logs", "Done", path, Password));
         Assert.False(SQLCETasks.ColumnExists("Logs", "Missing", path, Password));
         Assert.False(SQLCETasks.ColumnExists("Other", "Done", path, Password));
+        // A name that is itself in brackets is quoted like any other.
+        SQLCETasks.AddColumn("Logs", "[Draft]", 0, path, Password);
+        Assert.True(SQLCETasks.ColumnExists("Logs", "[Draft]", path, Password));
         Assert.Equal("System.Int32", DataSetToSqlCE.GetColumnType("Logs", "Count", path, Password));
         Assert.Equal("System.Double", DataSetToSqlCE.GetColumnType("Logs", "Weight", path, Password));
         Assert.Equal("System.Boolean", DataSetToSqlCE.GetColumnType("Logs", "Done", path, Password));
@@ -84,6 +90,7 @@ public class DataBaseOperationsTests
     {
         AddLogs("first", "second", "third");
         DataSet data = Read();
+        DataSet stale = Read();
         DataTable logs = data.Tables["Logs"];
         logs.Rows.Find(1)["Name"] = "changed";
         logs.Rows.Find(2).Delete();
@@ -94,18 +101,25 @@ public class DataBaseOperationsTests
         DataTable stored = Read().Tables["Logs"];
         Assert.Equal(new[] { "changed", "third", "added" }, stored.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
         Assert.Equal(4, (int)stored.Rows[2]["ID"]);
+        // A failed update, here of a row the first update deleted, reaches the caller.
+        stale.Tables["Logs"].Rows.Find(2)["Name"] = "gone";
+        Assert.ThrowsAny<Exception>(() => DataSetToSqlCE.UpdateDatabase(path, stale, "Logs", Password));
     }
 
     [Fact]
     public void UpdateArchiveDatabaseKeepsTheRowsIDs()
     {
         DataSet data = Read();
+        DataSet stale = Read();
         data.Tables["Logs"].Rows.Add(5, "five", 4);
         data.Tables["Logs"].Rows.Add(41, "forty-one", 9);
 
         DataSetToSqlCE.UpdateArchiveDatabase(path, data, "Logs", Password);
 
         Assert.Equal(new[] { 5, 41 }, Read().Tables["Logs"].Rows.Cast<DataRow>().Select(r => (int)r["ID"]));
+        // A failed archive reaches the caller.
+        stale.Tables["Logs"].Rows.Add(5, "clash", 5);
+        Assert.ThrowsAny<Exception>(() => DataSetToSqlCE.UpdateArchiveDatabase(path, stale, "Logs", Password));
     }
 
     [Fact]
