@@ -40,14 +40,14 @@ public static class DataValidation
         return ValueToCheck;
     }
     /// <summary>
-    /// Both limits are truncated toward zero, so a MaxValue of 9.7 clamps to 9, below the limit
-    /// itself.
+    /// A value below the range becomes MinValue. MaxValue is truncated toward zero, so a MaxValue
+    /// of 9.7 clamps to 9, below the limit itself.
     /// </summary>
     public static float RangeCheckAndLimit(float ValueToCheck, float MinValue, float MaxValue)
     {
         if (ValueToCheck < MinValue)
         {
-            ValueToCheck = Convert.ToSingle(Math.Truncate(MinValue));
+            ValueToCheck = MinValue;
         }
         else if (ValueToCheck > MaxValue)
         {
@@ -56,14 +56,14 @@ public static class DataValidation
         return ValueToCheck;
     }
     /// <summary>
-    /// Clamps into the range, but the limit is truncated toward zero before it is returned. With
-    /// MinValue 2.5, a value of 1 becomes 2, which is still under the limit.
+    /// Clamps into the range. A value below it becomes MinValue; MaxValue is truncated toward zero
+    /// before it is returned.
     /// </summary>
     public static double RangeCheckAndLimit(double ValueToCheck, double MinValue, double MaxValue)
     {
         if (ValueToCheck < MinValue)
         {
-            ValueToCheck = Math.Truncate(MinValue);
+            ValueToCheck = MinValue;
         }
         else if (ValueToCheck > MaxValue)
         {
@@ -137,9 +137,12 @@ public static class DataValidation
                         HighLimit = Converters.NumericConverter.ConvertCelciusToFahrenheit(Convert.ToDouble(HighLimit));
                         RangeCheck(ParamName, Convert.ToDouble(ValueToCheck), Convert.ToDouble(LowLimit), Convert.ToDouble(HighLimit), Culture);
                         break;
-                    // Volume shares the kilograms-to-pounds conversion with Weight here, not
-                    // litres to gallons.
                     case Enums.UnitTypes.Volume:
+                        ValueToCheck = Converters.NumericConverter.ConvertLitresToGallons(Convert.ToDouble(ValueToCheck));
+                        LowLimit = Converters.NumericConverter.ConvertLitresToGallons(Convert.ToDouble(LowLimit));
+                        HighLimit = Converters.NumericConverter.ConvertLitresToGallons(Convert.ToDouble(HighLimit));
+                        RangeCheck(ParamName, Convert.ToDouble(ValueToCheck), Convert.ToDouble(LowLimit), Convert.ToDouble(HighLimit), Culture);
+                        break;
                     case Enums.UnitTypes.Weight:
                         ValueToCheck = Converters.NumericConverter.ConvertKilosToPounds(Convert.ToDouble(ValueToCheck));
                         LowLimit = Converters.NumericConverter.ConvertKilosToPounds(Convert.ToDouble(LowLimit));

@@ -102,9 +102,7 @@ public class DataViewConversions
             case DataViewConversions.UnitConversion.ImperialWeight:
                 for (int i = 0; i < MixLogToConvert.Rows.Count; i++)
                 {
-                    // A failure, for example a DBNull cell, leaves the rest of that row
-                    // unconverted, mixing units within the row. The fields converted before the
-                    // failure stay converted.
+                    // A failure, for example a DBNull cell, leaves the whole row as logged.
                     try
                     {
                         NewMixLog.Rows[i]["PrewetWater"] = Converters.NumericConverter.ConvertLitresToPounds(Convert.ToDouble(MixLogToConvert.Rows[i]["PrewetWater"]));
@@ -120,8 +118,11 @@ public class DataViewConversions
                         NewMixLog.Rows[i]["CementWeight"] = Converters.NumericConverter.ConvertKilosToPounds(Convert.ToInt32(MixLogToConvert.Rows[i]["CementWeight"]));
                         NewMixLog.Rows[i]["MixTemperature"] = Converters.NumericConverter.ConvertCelciusToFahrenheit(Convert.ToDouble(MixLogToConvert.Rows[i]["MixTemperature"]));
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        // The row keeps its logged values and carries the error.
+                        NewMixLog.Rows[i].ItemArray = MixLogToConvert.Rows[i].ItemArray;
+                        NewMixLog.Rows[i].RowError = ex.Message;
                     }
                 }
                 break;
@@ -142,8 +143,11 @@ public class DataViewConversions
                         NewMixLog.Rows[i]["CementWeight"] = Converters.NumericConverter.ConvertKilosToPounds(Convert.ToInt32(MixLogToConvert.Rows[i]["CementWeight"]));
                         NewMixLog.Rows[i]["MixTemperature"] = Converters.NumericConverter.ConvertCelciusToFahrenheit(Convert.ToDouble(MixLogToConvert.Rows[i]["MixTemperature"]));
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        // The row keeps its logged values and carries the error.
+                        NewMixLog.Rows[i].ItemArray = MixLogToConvert.Rows[i].ItemArray;
+                        NewMixLog.Rows[i].RowError = ex.Message;
                     }
                 }
                 break;
@@ -158,8 +162,11 @@ public class DataViewConversions
                         NewMixLog.Rows[i]["CementWeight"] = Converters.NumericConverter.ConvertKilosToPounds(Convert.ToInt32(MixLogToConvert.Rows[i]["CementWeight"]));
                         NewMixLog.Rows[i]["MixTemperature"] = Converters.NumericConverter.ConvertCelciusToFahrenheit(Convert.ToDouble(MixLogToConvert.Rows[i]["MixTemperature"]));
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        // The row keeps its logged values and carries the error.
+                        NewMixLog.Rows[i].ItemArray = MixLogToConvert.Rows[i].ItemArray;
+                        NewMixLog.Rows[i].RowError = ex.Message;
                     }
                 }
                 break;
@@ -184,8 +191,7 @@ public class DataViewConversions
             case DataViewConversions.SensorConversion.Moisture:
                 for (int i = 0; i < Convert.ToInt32(MixLogToConvert.Rows.Count); i++)
                 {
-                    // As in the unit conversion, an exception stops the row part way through, and
-                    // that row keeps partially raw values.
+                    // As in the unit conversion, a row that fails stays as logged.
                     try
                     {
                         NewMixLog.Rows[i]["InitialMixDeviation"] = Math.Round(Converters.SensorValueConverter.ConvertUSToMoistureNoOffset(Convert.ToDouble(MixLogToConvert.Rows[i]["InitialMixDeviation"]), Convert.ToDouble(MixLogToConvert.Rows[i]["PrewetMoistureGain"])));
@@ -199,8 +205,11 @@ public class DataViewConversions
                         NewMixLog.Rows[i]["WetMixValue"] = Converters.SensorValueConverter.ConvertUSToMoisture(Convert.ToSingle(MixLogToConvert.Rows[i]["WetMixValue"]), Convert.ToSingle(MixLogToConvert.Rows[i]["MoistureGain2"]), Convert.ToSingle(MixLogToConvert.Rows[i]["MoistureOffset2"]));
                         NewMixLog.Rows[i]["WetMixDeviation"] = Math.Round(Converters.SensorValueConverter.ConvertUSToMoistureNoOffset(Convert.ToDouble(MixLogToConvert.Rows[i]["WetMixDeviation"]), Convert.ToDouble(MixLogToConvert.Rows[i]["MoistureGain2"])));
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        // The row keeps its logged values and carries the error.
+                        NewMixLog.Rows[i].ItemArray = MixLogToConvert.Rows[i].ItemArray;
+                        NewMixLog.Rows[i].RowError = ex.Message;
                     }
                 }
                 break;

@@ -478,6 +478,7 @@ namespace HC06Support
                 NewRow["SystemMaxTemp"] =0.0f;
                 NewRow["SystemMinTemp"] = 100.0f;
                 NewRow["WaterTankFullType"] = 0;
+                NewRow["MaxMixLogs"] = 100;
                 // Rows.Add is skipped when row 0 was edited in place. Adding it again would throw,
                 // because the row already belongs to the table.
                 if ((int)DataSetToUpdate.Tables["SystemParameters"].Rows.Count < 1)
@@ -677,12 +678,14 @@ namespace HC06Support
                 //checks whether the database has been corrupted somehow and fixes it if it has.
                 else
                 {
-                    SqlCeEngine er = new SqlCeEngine(SQLCETasks.CreateConnectionString(Path, "Dalvevio"));
-                    // A file that fails verification is repaired in place, keeping corrupted rows
-                    // where possible, before any fill is attempted.
-                    if (!(er.Verify()))
-                    { 
-                        er.Repair(null, RepairOption.RecoverCorruptedRows); 
+                    using (SqlCeEngine er = new SqlCeEngine(SQLCETasks.CreateConnectionString(Path, "Dalvevio")))
+                    {
+                        // A file that fails verification is repaired in place, keeping corrupted rows
+                        // where possible, before any fill is attempted.
+                        if (!(er.Verify()))
+                        { 
+                            er.Repair(null, RepairOption.RecoverCorruptedRows); 
+                        }
                     }
                 }
                 // Call the sub that fils all the datasets in dataset.
@@ -1644,7 +1647,7 @@ namespace HC06Support
                     // Create the archive directory to store all the files in if it doesn't exist already.
                     Directory.CreateDirectory(@"D:\HC06Archives");
                     // If there is not enough free space on the archiving drive, then delete the oldest archive.
-                    if (GetTotalFreediskSpace(Path.GetPathRoot(FileName)) < 50000000)
+                    if (GetTotalFreediskSpace(Path.GetPathRoot(Path.GetFullPath(@"D:\HC06Archives"))) < 50000000)
                     {
                         string oldestArchive = GetOldestArchive(FileName);
                         if (!string.IsNullOrEmpty(oldestArchive))
@@ -1783,14 +1786,13 @@ namespace HC06Support
                         {
                             try
                             {
-                                // Insert failures, such as a duplicate ID left in an archive by an
-                                // earlier run, are ignored. The local row is still deleted below,
-                                // so a log whose copy failed for another reason is lost.
                                 AddRecordToDatabaseWithID(fullpath, "MixLog", dr3);
                             }
                             catch (Exception)
                             {
-                                // If the mixlog already exists in the archive then it will throw an exception, hence we will ignore.
+                                // A log that cannot be copied, for example one already in the
+                                // archive from an earlier run, is kept here with its traces.
+                                continue;
                             }
                             // As well as add all the associated tempmixlogs to the same location
                             DataRow[] CorrespondingMixtraces = DataSetToRemoveLogsFrom.Tables["MixTrace"].Select("MixLog_ID = " + dr3["ID"].ToString());
@@ -1803,7 +1805,8 @@ namespace HC06Support
                                 }
                                 catch (Exception)
                                 {
-                                    // If the mixtrace already exists and is inserted into the same database then it will throw an exception, hence we will ignore.
+                                    // A trace that cannot be copied is kept here.
+                                    continue;
                                 }
                                 dr4.Delete();
                                 PasserBy++;
@@ -2195,43 +2198,35 @@ namespace HC06Support
             string[] Files = Directory.GetFiles(@"D:\HC06Archives", "HC06Database*.sdf");
             DateTime date;
             DateTime OldestArchiveDate = new DateTime();
+            int Sequence = 0;
+            string OldestArchive = string.Empty;
             foreach (string file in Files)
             {
 
                 
-                    int Sequence = 0;
                     if (file.Contains("Archive"))
                     {
                         string[] Pieces = file.Split('_');
                         if (Pieces.Length == 4)
                         {
-                            DateTime.TryParse(Pieces[3].Split('.')[0], out date);
+                            DateTime.TryParseExact(Pieces[3].Split('.')[0], "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date);
 
+                            int LastSeq = Convert.ToInt32(file.Split('_')[2]);
                             // The default DateTime means no archive has been seen yet, so the
-                            // first file that parses sets the starting date.
-                            if (date <= OldestArchiveDate || OldestArchiveDate == new DateTime())
+                            // first file that parses sets the starting date. Of one date's
+                            // archives the lowest sequence is the oldest.
+                            if (date < OldestArchiveDate || OldestArchiveDate == new DateTime() || (date == OldestArchiveDate && LastSeq < Sequence))
                             {
                                 OldestArchiveDate = date;
-
-                                int LastSeq = Convert.ToInt32(file.Split('_')[2]);
-
-
-                                // Sequence is always 0 at this point, so only a sequence-0 archive
-                                // is ever returned, and it is the first such file found, not
-                                // necessarily the oldest.
-                                if (Sequence >= LastSeq)
-                                {
-                                    Sequence = LastSeq;
-
-                                    return (Path.GetFullPath(file));
-                                }
+                                Sequence = LastSeq;
+                                OldestArchive = Path.GetFullPath(file);
                             }
                         }
                     }
                 
 
             }
-            return string.Empty;
+            return OldestArchive;
         }
 
         public static long GetTotalFreediskSpace(string driveName)
@@ -2261,8 +2256,7 @@ namespace HC06Support
                         {
                             FileInfo file = new FileInfo(FileName);
                             // The file is copied to the first ready removable drive with room for
-                            // it, overwriting any earlier copy. Any failure is ignored and no copy
-                            // is made.
+                            // it, overwriting any earlier copy. A failure reaches the caller.
                             if (d.AvailableFreeSpace > file.Length)
                             {
                                 File.Copy(FileName, d.RootDirectory.FullName + Path.GetFileName(FileName),true);
@@ -2274,7 +2268,7 @@ namespace HC06Support
             }
             catch
             {
-                
+                throw;
             }
         }
     }

@@ -57,6 +57,20 @@ public class ConversionTests : IDisposable
     }
 
     [Fact]
+    public void ARowWithAnEmptyCellKeepsItsLoggedValuesAndIsMarked()
+    {
+        DataSet data = db.Open();
+        db.AddLog(data, 1, 0, "TotalWater", 110.0, "InitialMixValue", 70.0, "PrewetMoistureGain", 0.2);
+        db.Execute("UPDATE MixLog SET CementWeight = NULL, MoistureGain1 = NULL");
+        DataTable log = db.Open().Tables["MixLog"];
+
+        DataRow imperial = ConvertMixLogUnits(log, UnitConversion.ImperialVolume).Rows.Find(1);
+        DataRow moisture = ConvertMixLogSensorValues(log, SensorConversion.Moisture).Rows.Find(1);
+        Assert.Equal(new object[] { 110.0, 70.0 }, new[] { imperial["TotalWater"], moisture["InitialMixValue"] });
+        Assert.True(imperial.HasErrors && moisture.HasErrors);
+    }
+
+    [Fact]
     public void UnitsFollowTheLanguageInTheSystemParameters()
     {
         DataTable parameters = db.Open().Tables["SystemParameters"];

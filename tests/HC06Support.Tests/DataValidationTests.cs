@@ -12,9 +12,9 @@ public class DataValidationTests
     public void RangeCheckAndLimitClampsOnlyValuesOutsideTheRange()
     {
         Assert.Equal(new[] { 0, 10, 10 }, new[] { -1, 10, 11 }.Select(v => DataValidation.RangeCheckAndLimit(v, 0, 10)));
-        Assert.Equal(new[] { 2.0, 5.5, 10.0 }, new[] { 1.0, 5.5, 10.5 }.Select(v => DataValidation.RangeCheckAndLimit(v, 2.5, 10.0)));
-        // A value on the float limit is legal and kept; only one above it is cut (to the whole limit).
-        Assert.Equal(new[] { 0f, 999.9f, 999f }, new[] { -1f, 999.9f, 1000f }.Select(v => DataValidation.RangeCheckAndLimit(v, 0f, 999.9f)));
+        Assert.Equal(new[] { 2.5, 5.5, 10.0 }, new[] { 1.0, 5.5, 10.5 }.Select(v => DataValidation.RangeCheckAndLimit(v, 2.5, 10.0)));
+        // A value on the float limit is legal and kept; one above it is cut (to the whole limit), one below raised to the minimum.
+        Assert.Equal(new[] { 0.5f, 999.9f, 999f }, new[] { -1f, 999.9f, 1000f }.Select(v => DataValidation.RangeCheckAndLimit(v, 0.5f, 999.9f)));
     }
 
     [Fact]
@@ -40,6 +40,8 @@ public class DataValidationTests
         // A recipe stored in US units (UnitStoredAs Volume): metric limits converted, value taken as stored.
         DataValidation.RangeCheck("Temperature", 77.0, 0.0, 25.0, UnitTypes.Temperature, (int)UnitTypes.Volume, English);
         Assert.Throws<ApplicationException>(() => DataValidation.RangeCheck("Water", 133.0, 0.0, 500.0, UnitTypes.Volume, (int)UnitTypes.Volume, English));
+        // Stored as Time: a volume and its limits are converted to gallons alike.
+        Assert.Equal($"Water must be between 0 and {132.1}", Message(() => DataValidation.RangeCheck("Water", 501.0, 0.0, 500.0, UnitTypes.Volume, (int)UnitTypes.Time, English)));
     }
 
     [Fact]

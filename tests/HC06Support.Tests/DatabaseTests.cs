@@ -22,6 +22,7 @@ public class DatabaseTests : IDisposable
         Assert.Equal(-1, (int)recipe["RecipeUnscaledMode"]);
         Assert.False((bool)recipe["MixExtensionEnable"]);
         Assert.Equal(5, (int)parameters["MeterTimeout"]);
+        Assert.Equal(100, (int)parameters["MaxMixLogs"]);
         Assert.True((bool)parameters["EnableCursor"]);
         Assert.Equal("HC06", (string)parameters["RS232Mode"]);
         Assert.Equal(0.1818, (double)recipe["MoistureGain1"], 4);

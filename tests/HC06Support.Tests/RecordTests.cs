@@ -1,3 +1,6 @@
+using System.Data.SqlServerCe;
+using DataBaseOperations;
+
 /// <summary>Adding records with their IDs; deleting and archiving mix logs and traces; archives and drives.</summary>
 public class RecordTests : IDisposable
 {
@@ -137,15 +140,39 @@ public class RecordTests : IDisposable
     }
 
     [Fact]
-    public void OldestArchiveIsTheSequenceZeroFile()
+    public void ALogThatCannotBeArchivedIsKept()
+    {
+        DataSet data = FourLogsWithTraces();
+        db.InFolder(() =>
+        {
+            // Today's archive holds an older MixLog table without most of the log's columns.
+            Directory.CreateDirectory(@"D:\HC06Archives");
+            string archive = Path.Combine(@"D:\HC06Archives", "HC06Database_Archive_0_" + DateTime.Now.ToString("dd-MM-yyyy") + ".sdf");
+            new SqlCeEngine(SQLCETasks.CreateConnectionString(archive, TestDatabase.Password)).CreateDatabase();
+            using (var connection = new SqlCeConnection(SQLCETasks.CreateConnectionString(archive, TestDatabase.Password)))
+            {
+                connection.Open();
+                new SqlCeCommand("CREATE TABLE MixLog (ID int NOT NULL IDENTITY PRIMARY KEY, EntryTime datetime)", connection).ExecuteNonQuery();
+            }
+
+            DatabaseActions.ArchiveOldMixLogRecords(data, db.FileName);
+        });
+
+        Assert.Equal(new[] { 1, 2, 3, 4 }, IDs("MixLog"));
+        Assert.Equal(new[] { 1, 2, 3, 4 }, IDs("MixTrace"));
+    }
+
+    [Fact]
+    public void OldestArchiveIsTheEarliestDatedFile()
     {
         db.InFolder(() =>
         {
             Assert.Equal("", DatabaseActions.GetOldestArchive(db.FileName)); // no archive yet
-            string[] names = { "HC06Database_Archive_1_01-02-2024.sdf", "HC06Database_Archive_0_01-02-2024.sdf", "HC06Database.sdf" };
+            string[] names = { "HC06Database_Archive_1_01-02-2024.sdf", "HC06Database_Archive_0_01-02-2024.sdf", "HC06Database.sdf",
+                "HC06Database_Archive_0_13-01-2025.sdf", "HC06Database_Archive_2_25-12-2023.sdf", "HC06Database_Archive_1_25-12-2023.sdf" };
             foreach (string name in names)
                 File.WriteAllText(Path.Combine(@"D:\HC06Archives", name), "");
-            Assert.Equal(Path.GetFullPath(Path.Combine(@"D:\HC06Archives", names[1])), DatabaseActions.GetOldestArchive(db.FileName));
+            Assert.Equal(Path.GetFullPath(Path.Combine(@"D:\HC06Archives", names[5])), DatabaseActions.GetOldestArchive(db.FileName));
         });
     }
 
