@@ -184,16 +184,16 @@ namespace CustomControls
 			Rectangle bottom = new Rectangle(0, Height - (lidheight + 1), Width, lidheight);
 
 			//outline pen
-			Pen linePen = new Pen(Color.Black);
+			using Pen linePen = new Pen(Color.Black);
 
 			//Create a gradient brush to fill the rectangle
-			LinearGradientBrush br = new LinearGradientBrush(ClientRectangle
+			using LinearGradientBrush br = new LinearGradientBrush(ClientRectangle
 			, cylinderfirstshade, cylindersecondshade,
 			 (float)0, false);
 			br.SetSigmaBellShape(.5f, 1f);
 
 			//Create a gradient brush to fill the rectangle
-			LinearGradientBrush waterbr = new LinearGradientBrush(ClientRectangle
+			using LinearGradientBrush waterbr = new LinearGradientBrush(ClientRectangle
 			, waterfirstshade, watersecondshade,
 			 (float)0, false);
 			waterbr.SetSigmaBellShape(.5f, 1f);
@@ -202,7 +202,7 @@ namespace CustomControls
 			//create a middle chunk
 			Rectangle middle = new Rectangle(0, 5, Width - 1, Height - (lidheight + 2));
 				
-			SolidBrush background = new SolidBrush(Color.Transparent);
+			using SolidBrush background = new SolidBrush(Color.Transparent);
 			//Paint the background transparent
 			pe.Graphics.FillRectangle(background, ClientRectangle);
 

@@ -59,7 +59,7 @@ namespace CustomControls
         /// click.
         /// </summary>
         private bool holddownrepeataction = false;
-        private int repeatactionspeed;
+        private int repeatactionspeed = 200;
         private ScrollType scrolldirection = ScrollType.None;
         private float SweepAngle;
         private System.ComponentModel.IContainer components;
@@ -180,8 +180,9 @@ namespace CustomControls
         /// </summary>
         public int RepeatActionSpeed
         {
-            // In milliseconds. This must be above zero when HoldDownRepeatAction is on, because it
-            // goes straight into Timer.Interval on mouse down, and the timer rejects zero or less.
+            // In milliseconds, 200 unless set. This must be above zero when HoldDownRepeatAction is
+            // on, because it goes straight into Timer.Interval on mouse down, and the timer rejects
+            // zero or less.
             set
             {
                 repeatactionspeed = value;
@@ -277,7 +278,7 @@ namespace CustomControls
             // The outline runs clockwise from the top left corner, with arcs starting at 180, 270,
             // 360 and 90 degrees. GraphicsPath joins each segment to the next, so the inset side
             // lines still form a closed shape.
-            GraphicsPath gp = new GraphicsPath();
+            using GraphicsPath gp = new GraphicsPath();
             gp.AddArc(corner1, 180, SweepAngle);
             gp.AddLine(corner1.Width, 0, this.Width - corner2.Width, 0);
             gp.AddArc(corner2, 270, SweepAngle);
@@ -297,10 +298,10 @@ namespace CustomControls
             else
                 pe.Graphics.FillPath(back, gp);
 
-            Pen p = new Pen(bordercolor, 1f);
+            using Pen p = new Pen(bordercolor, 1f);
             pe.Graphics.DrawPath(p, gp);
 
-            GraphicsPath iconpath = new GraphicsPath();
+            using GraphicsPath iconpath = new GraphicsPath();
 
             switch (scrolldirection)
             {
@@ -321,6 +322,7 @@ namespace CustomControls
                             pe.Graphics.DrawString(this.Text, this.Font, greytext, EntireRectangle, stp);
 
                         holdtext.Dispose();
+                        greytext.Dispose();
                         stp.Dispose();
                     }
                     break;
@@ -333,6 +335,7 @@ namespace CustomControls
                     iconpath.AddLine((this.Width / 4) * 3, (this.Height / 4) * 3, this.Width / 4, (this.Height / 4) * 3);
                     iconpath.AddLine(this.Width / 4, (this.Height / 4) * 3, this.Width / 2, (this.Height / 4));
 
+                    back.Dispose();
                     back = new SolidBrush(Color.Black);
                     pe.Graphics.FillPath(back, iconpath);
 
@@ -343,6 +346,7 @@ namespace CustomControls
                     iconpath.AddLine((this.Width / 4) * 3, (this.Height / 4), this.Width / 4, (this.Height / 4));
                     iconpath.AddLine(this.Width / 4, (this.Height / 4), this.Width / 2, (this.Height / 4) * 3);
 
+                    back.Dispose();
                     back = new SolidBrush(Color.Black);
                     pe.Graphics.FillPath(back, iconpath);
 
@@ -353,6 +357,7 @@ namespace CustomControls
                     iconpath.AddLine((this.Width / 4) * 3, (this.Height / 4) * 3, this.Width / 4, this.Height / 2);
                     iconpath.AddLine(this.Width / 4, this.Height / 2, (this.Width / 4) * 3, this.Height / 4);
 
+                    back.Dispose();
                     back = new SolidBrush(Color.Black);
                     pe.Graphics.FillPath(back, iconpath);
 
@@ -363,12 +368,14 @@ namespace CustomControls
                     iconpath.AddLine((this.Width / 4) * 3, this.Height / 2, this.Width / 4, (this.Height / 4) * 3);
                     iconpath.AddLine(this.Width / 4, (this.Height / 4) * 3, this.Width / 4, this.Height / 4);
 
+                    back.Dispose();
                     back = new SolidBrush(Color.Black);
                     pe.Graphics.FillPath(back, iconpath);
 
                     break;
             }
             br.Dispose();
+            back.Dispose();
         }
         private void FancyButton_EnabledChanged(object sender, System.EventArgs e)
         {

@@ -57,7 +57,7 @@ namespace CustomControls
         protected override void OnPaint(PaintEventArgs pe)
         {
             //Create a gradient brush to fill the rectangle
-            LinearGradientBrush br = new LinearGradientBrush(ClientRectangle
+            using LinearGradientBrush br = new LinearGradientBrush(ClientRectangle
                 , Color.LightGray, Color.White, (float)45, true);
 
             // Every paint forces the control back to a square of SideLength. A size set in the
@@ -67,7 +67,7 @@ namespace CustomControls
 
 
             //Points in clockwise order
-            GraphicsPath rectanglepath = new GraphicsPath();
+            using GraphicsPath rectanglepath = new GraphicsPath();
             rectanglepath.AddLine(0, 0, Width - 1, 0);
             rectanglepath.AddLine(Width - 1, 0, Width - 1, Height - 1);
             rectanglepath.AddLine(Width - 1, Height - 1, 0, Height - 1);
@@ -75,19 +75,19 @@ namespace CustomControls
 
             pe.Graphics.FillPath(br, rectanglepath);
 
-            Pen p = new Pen(ForeColor);
+            using Pen p = new Pen(ForeColor);
             pe.Graphics.DrawPath(p, rectanglepath);
 
             //draw the tick
 
             if (check == true)
             {
-                GraphicsPath lines = new GraphicsPath();
+                using GraphicsPath lines = new GraphicsPath();
                 // Integer fractions of the side. For side 20 the tick runs (2,10) to (6,12) to
                 // (15,4).
                 lines.AddLine(Width / 8, (Height / 8) * 5, (Width / 8) * 3, (Height / 8) * 6);
                 lines.AddLine((Width / 8) * 3, (Height / 8) * 6, (Width / 6) * 5, (Height / 8) * 2);
-                Pen p2 = new Pen(Color.DodgerBlue, 3);
+                using Pen p2 = new Pen(Color.DodgerBlue, 3);
 
                 pe.Graphics.DrawPath(p2, lines);
             }

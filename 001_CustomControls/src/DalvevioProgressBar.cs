@@ -79,7 +79,7 @@ namespace CustomControls
         }
         protected override void OnPaint(PaintEventArgs pe)
         {
-            Pen p = new Pen(Color.DimGray, 1);
+            using Pen p = new Pen(Color.DimGray, 1);
 
             // Dark top and left edges with white right and bottom edges give a sunken frame. The
             // pen is 1 pixel wide.
@@ -100,7 +100,7 @@ namespace CustomControls
             Rectangle valuerectangle = new Rectangle(Convert.ToInt32(p.Width), Convert.ToInt32(p.Width), Convert.ToInt32((Width * percentagevalue)) - Convert.ToInt32(p.Width * 2), Height - Convert.ToInt32(p.Width * 2));
 
             //create a brush to fill it
-            SolidBrush colourin = new SolidBrush(progresscolour);
+            using SolidBrush colourin = new SolidBrush(progresscolour);
 
             //paint it.
             pe.Graphics.FillRectangle(colourin, valuerectangle);

@@ -116,14 +116,14 @@ namespace CustomControls
         protected override void OnPaint(PaintEventArgs pe)
         {
             //Create a gradient brush to fill the rectangle
-            LinearGradientBrush offbrush = new LinearGradientBrush(ClientRectangle
+            using LinearGradientBrush offbrush = new LinearGradientBrush(ClientRectangle
                     , offshade1, offshade2,
                     (float)0, false);
             // Focus 0.5 with scale 1 puts the second shade in the horizontal centre, fading to the
             // first shade at both side edges. This gives the round highlight.
             offbrush.SetSigmaBellShape(.5f, 1f);
 
-            LinearGradientBrush onbrush = new LinearGradientBrush(ClientRectangle
+            using LinearGradientBrush onbrush = new LinearGradientBrush(ClientRectangle
                     , onshade1, onshade2,
                     (float)0, false);
             onbrush.SetSigmaBellShape(.5f, 1f);
@@ -137,7 +137,7 @@ namespace CustomControls
             else
                 pe.Graphics.FillEllipse(onbrush, dimensions);
 
-            Pen p = new Pen(Color.Black, 1);
+            using Pen p = new Pen(Color.Black, 1);
             pe.Graphics.DrawEllipse(p, dimensions);
         }
 

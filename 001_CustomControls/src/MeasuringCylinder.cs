@@ -121,8 +121,8 @@ namespace CustomControls
             double ratio = currentvalue / maxvalue;
             int height, y;
 
-            Bitmap b = new(Width, Height);
-            Graphics g = Graphics.FromImage(b);
+            using Bitmap b = new(Width, Height);
+            using Graphics g = Graphics.FromImage(b);
 
             Rectangle cylinderrect = new (21, 11, Width - 41, Height - 31);
             height = Height - 51;
@@ -139,7 +139,7 @@ namespace CustomControls
 
             // The outline has a lip at the top right and a splayed foot. The inner column edges
             // sit 20 pixels in from each side.
-            GraphicsPath path = new (); //create a path first
+            using GraphicsPath path = new (); //create a path first
             path.AddLine(20, 0, Width - 11, 0); // add a flat line for the top
             path.AddLine(Width - 11, 0, Width - 20, 10); //add angled line to outer right corner
             path.AddLine(Width - 20, 10, Width - 20, Height - 20);//add line down from outer right til just before the bottom right bend
@@ -148,15 +148,15 @@ namespace CustomControls
             path.AddLine(0, Height - 1, 20, Height - 20);//Create bottom-left bend
             path.AddLine(20, Height - 20, 20, 0); //Draw the inner left line
 
-            LinearGradientBrush brush = new (ClientRectangle, cylinderfirstshade, cylindersecondshade, 0F, false);
-            LinearGradientBrush waterbrush = new (ClientRectangle, waterfirstshade, watersecondshade, 0F, false);
+            using LinearGradientBrush brush = new (ClientRectangle, cylinderfirstshade, cylindersecondshade, 0F, false);
+            using LinearGradientBrush waterbrush = new (ClientRectangle, waterfirstshade, watersecondshade, 0F, false);
             // A bell centred at 0.5 puts the second shade in the middle and the first at both
             // edges, so the surface looks rounded.
             brush.SetSigmaBellShape(0.5f, 1f);
             waterbrush.SetSigmaBellShape(0.5f, 1f);
 
-            SolidBrush b3 = new (Color.Transparent);
-            Pen p = new (Color.Black, 1f);
+            using SolidBrush b3 = new (Color.Transparent);
+            using Pen p = new (Color.Black, 1f);
             g.FillRectangle(b3, ClientRectangle);
             g.FillPath(brush, path); //Draw the outer area
 

@@ -108,13 +108,13 @@ namespace CustomControls
             height = Convert.ToInt16(height - (height * ratio));
             Rectangle rect2 = new(25, 0, Width - 50,height);
 
-            LinearGradientBrush brush = new(ClientRectangle, firstshade, secondshade, 0F, false);
+            using LinearGradientBrush brush = new(ClientRectangle, firstshade, secondshade, 0F, false);
             brush.SetSigmaBellShape(0.5f, 0.95f);
             pe.Graphics.FillRectangle(brush, rect); //Fill the upper part of the graphic (overlaps the circle)
             pe.Graphics.FillEllipse(brush, ellipserect); //Fill the lower part of the  glass, with a circle
 
             // The glass shades paint the unfilled part over the fill drawn above.
-            LinearGradientBrush brush2 = new(ClientRectangle, firstglassshade, secondglassshade, 0F, false);
+            using LinearGradientBrush brush2 = new(ClientRectangle, firstglassshade, secondglassshade, 0F, false);
             brush2.SetSigmaBellShape(0.5f, 0.95f);
             pe.Graphics.FillRectangle(brush2, rect2); //Fill in the unfilled section
 

@@ -135,27 +135,33 @@ namespace CustomControls
             LinearGradientBrush brush = new(mainridge, shade1, shade2, 0F, false);
             brush.SetSigmaBellShape(0.5f, 1f);
             pe.Graphics.FillRectangle(brush, mainridge); //Draw valve mainridge
+            brush.Dispose();
             brush = new LinearGradientBrush(liftridge, shade1, shade2, 0F, false);
             brush.SetSigmaBellShape(0.5f, 1f);
             pe.Graphics.FillRectangle(brush, liftridge);//Draw liftridge
             // Angle 90 shades the body top to bottom, unlike the side-to-side ridges.
+            brush.Dispose();
             brush = new LinearGradientBrush(body, shade1, shade2, 90F, true);
             brush.SetSigmaBellShape(0.5f, 1f);
             pe.Graphics.FillRectangle(brush, body); //Draw valve body
             if (on)
             {
                 pe.Graphics.FillRectangle(brush, liftridge);//Draw liftridge
+                brush.Dispose();
                 brush = new LinearGradientBrush(body, watershade2, watershade1, 0F, true);
                 brush.SetSigmaBellShape(waveposition, 1f);
                 pe.Graphics.FillRectangle(brush, waterbody);
             }
             // The slots are drawn last so they lie over the body and the water.
+            brush.Dispose();
             brush = new LinearGradientBrush(leftslot, shade1, shade2, 90F, true);
             brush.SetSigmaBellShape(0.5f, 1f);
             pe.Graphics.FillRectangle(brush, leftslot);
+            brush.Dispose();
             brush = new LinearGradientBrush(rightslot, shade1, shade2, 90F, true);
             brush.SetSigmaBellShape(0.5f, 1f);
             pe.Graphics.FillRectangle(brush, rightslot);
+            brush.Dispose();
         }
     }
 }

@@ -134,7 +134,7 @@ namespace CustomControls
 
 
 
-            Pen scalepen = new Pen(scalecolour, 7);
+            using Pen scalepen = new Pen(scalecolour, 7);
             // The scale spans 247 to 293 degrees, a 46 degree sweep centred on straight up (270).
             e.Graphics.DrawArc(scalepen, origin.X - lengthofarrow, origin.Y - lengthofarrow, lengthofarrow * 2, lengthofarrow * 2, 247, 46);
 

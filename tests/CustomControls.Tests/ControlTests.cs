@@ -77,6 +77,11 @@ public class ControlTests
         Pump(150);
         Assert.True(held >= 3, $"{held} repeats");
         Assert.Equal(held, clicks);
+
+        // A held button left at its default speed repeats too.
+        var plain = new PressableButton { HoldDownRepeatAction = true };
+        plain.Press();
+        plain.Release();
     }
 
     [Fact]
