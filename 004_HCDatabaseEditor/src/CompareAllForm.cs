@@ -184,7 +184,7 @@ namespace HCDatabaseEditor
             // Stacks the trace checkboxes 5 px apart below the calibration box. xPos holds the
             // running bottom edge and yPos the left edge. procCount starts at 1, so 24 boxes fit
             // below the calibration box before the 25th starts a new column at its top, 5 px to
-            // its right.
+            // the right of the column before.
             Control calCtrl = Controls.Find("CalibrationMix",true)[0];
             var xPos = calCtrl.Bottom;
             int procCount = 1;
@@ -202,7 +202,7 @@ namespace HCDatabaseEditor
                     if ((procCount >= 25) & ctrl.Name != "CalibrationMix") 
                     { 
                         ctrl.Top = calCtrl.Top;
-                        ctrl.Left = calCtrl.Right+5;
+                        ctrl.Left = yPos + calCtrl.Width + 5;
                         yPos = ctrl.Left;
                         xPos = ctrl.Bottom;
                         procCount = 0;
@@ -229,8 +229,10 @@ namespace HCDatabaseEditor
             chartArea.AxisY.Interval = Math.Floor((chartArea.AxisY.Maximum - chartArea.AxisY.Minimum) / 10);
 
             // These assignments raise the ValueChanged handlers, which apply the intervals again,
-            // and the Y handler rounds them. A value outside the control's Minimum to Maximum (0
-            // to 100 unless set) throws.
+            // and the Y handler rounds them. Each control's Maximum (100 unless set) is raised to
+            // its interval first, as a value above it throws.
+            nudXAxisInterval.Maximum = Math.Max(nudXAxisInterval.Maximum, (decimal)chartArea.AxisX.Interval);
+            nudYAxisInterval.Maximum = Math.Max(nudYAxisInterval.Maximum, (decimal)chartArea.AxisY.Interval);
             nudXAxisInterval.Value = (decimal)chartArea.AxisX.Interval;
             nudYAxisInterval.Value = (decimal)chartArea.AxisY.Interval;
 
@@ -284,7 +286,7 @@ namespace HCDatabaseEditor
         private void frmMixTrace_Paint(object sender, PaintEventArgs e)
         {
             // draw the background
-            LinearGradientBrush brush = new(ClientRectangle, Color.CornflowerBlue, Color.LightGoldenrodYellow, 45, true);
+            using LinearGradientBrush brush = new(ClientRectangle, Color.CornflowerBlue, Color.LightGoldenrodYellow, 45, true);
             e.Graphics.FillRectangle(brush, ClientRectangle);
         }
         #endregion

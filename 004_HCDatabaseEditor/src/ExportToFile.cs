@@ -67,9 +67,8 @@ namespace HCDatabaseEditor
                     {
                         foreach (DataGridViewCell dgvCell in row.Cells)
                         {
-                            // A null cell value throws here, so every cell of a written row needs
-                            // a value.
-                            if (dgvCell.Value.GetType() == typeof(double))
+                            // A null cell value is written as an empty value.
+                            if (dgvCell.Value?.GetType() == typeof(double))
                             {
 
                                 // Doubles go through decimal so the rounded value prints without
@@ -80,7 +79,7 @@ namespace HCDatabaseEditor
                             }
                             else
                             {
-                                totalstring += DataGridViewToWrite.Columns[dgvCell.ColumnIndex].HeaderText.PadRight(35, ' ') + "\t" + dgvCell.Value.ToString() + "\r\n";
+                                totalstring += DataGridViewToWrite.Columns[dgvCell.ColumnIndex].HeaderText.PadRight(35, ' ') + "\t" + dgvCell.Value?.ToString() + "\r\n";
                             }
                         }
                     }
@@ -225,9 +224,7 @@ namespace HCDatabaseEditor
                 {
                     saveFileDialog.Title = "Select Excel File";
                     saveFileDialog.Filter = "Microsoft Office Excel Workbook(*.xlsx)|*.xlsx";
-                    // This concatenates the grid object itself, so the suggested name comes from
-                    // its ToString text, not from any title.
-                    saveFileDialog.FileName = dgView + DateTime.Today.ToString("D");
+                    saveFileDialog.FileName = dgView.Name + "_" + DateTime.Today.ToString("D");
                     if (DialogResult.OK == saveFileDialog.ShowDialog())
                     {
                         string fileToExport = saveFileDialog.FileName;
@@ -241,6 +238,11 @@ namespace HCDatabaseEditor
                         // a save prompt.
                         workbook.Saved = true;
                         MessageBox.Show("Exported successfully", "Exported to Excel", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    else
+                    {
+                        // A cancelled save is marked saved too, so Quit does not prompt.
+                        workbook.Saved = true;
                     }
                 }
 
@@ -434,15 +436,15 @@ namespace HCDatabaseEditor
                             //should not be saved.
                             if (!((dgvCell.OwningColumn.Name.Contains("ModeA") || dgvCell.OwningColumn.Name.Contains("ModeI")) && AccessLevel != 2))
                             {
-                                // A null value in a column that is not filtered out throws here.
-                                if (dgvCell.Value.GetType() == typeof(double))
+                                // A null value is written as an empty value.
+                                if (dgvCell.Value?.GetType() == typeof(double))
                                 {
                                     decimal Content = Math.Round(Convert.ToDecimal(dgvCell.Value), 4);
                                     totalstring += DataGridViewToWrite.Columns[dgvCell.ColumnIndex].HeaderText.PadRight(35, ' ') + "\t" + Content.ToString() + "\r\n";
                                 }
                                 else
                                 {
-                                    totalstring += DataGridViewToWrite.Columns[dgvCell.ColumnIndex].HeaderText.PadRight(35, ' ') + "\t" + dgvCell.Value.ToString() + "\r\n";
+                                    totalstring += DataGridViewToWrite.Columns[dgvCell.ColumnIndex].HeaderText.PadRight(35, ' ') + "\t" + dgvCell.Value?.ToString() + "\r\n";
                                 }
 
                             }

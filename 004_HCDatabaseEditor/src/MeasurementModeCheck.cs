@@ -8,8 +8,7 @@ namespace HCDatabaseEditor
         #region Private Variables
 
         /// <summary>
-        /// Set only to true and never cleared, so after one hit every later check on this instance
-        /// returns true.
+        /// Cleared at the start of each check, so each result covers only the table just checked.
         /// </summary>
         private Boolean MultiMode;
 
@@ -18,6 +17,7 @@ namespace HCDatabaseEditor
         #region Public Methods
         public Boolean ModeCheckMixTrace(DataTable[] MixTrace)
         {
+            MultiMode = false;
             foreach (DataRow eachPoint in MixTrace[0].Rows)
             {
                 if (Convert.ToDouble(eachPoint["SensorValueModeE"]) != 0)
@@ -31,6 +31,7 @@ namespace HCDatabaseEditor
 
         public Boolean ModeCheckMixTrace(DataTable SingleTrace)
         {
+            MultiMode = false;
             foreach (DataRow eachPoint in SingleTrace.Rows)
             {
                 if (Convert.ToDouble(eachPoint["SensorValueModeE"]) != 0)
@@ -44,6 +45,7 @@ namespace HCDatabaseEditor
 
         public Boolean ModeCheckMixLog(DataTable MixLogDataSet)
         {
+            MultiMode = false;
             foreach (DataRow eachPoint in MixLogDataSet.Rows)
             {
                 if (Convert.ToDouble(eachPoint["DryMixValueModeE"]) != 0)

@@ -233,9 +233,9 @@ namespace HCDatabaseEditor
             // 18.2.
             if (nudTemperatureCoefficient.Value / (Convert.ToDecimal(nudMoistureGain2.Value)) > 100)
             {
-                // Setting Value here raises this handler again. The rounded cap can sit just above
-                // 100 * gain, so the check may fire a second time before settling.
-                nudTemperatureCoefficient.Value = Math.Round(100 * Convert.ToDecimal(nudMoistureGain2.Value), 1);
+                // Setting Value here raises this handler again. The cap is rounded down to one
+                // decimal, so it never lies above 100 * gain and the check does not fire again.
+                nudTemperatureCoefficient.Value = Math.Floor(1000 * Convert.ToDecimal(nudMoistureGain2.Value)) / 10;
                 double tempCo = Convert.ToDouble(nudTemperatureCoefficient.Value);
                 MessageBox.Show(rmRecipeEdit.GetString("TemperatureCoefficientCanNotExceed", Properties.Settings.Default.Culture) + tempCo.ToString(), "Error", MessageBoxButtons.OK,
 MessageBoxIcon.Warning);
@@ -255,14 +255,16 @@ MessageBoxIcon.Warning);
             if (valueChanged == true)
             {
 
-                saveChanges();
+                // A confirmed save that fails keeps the form open with its edits.
+                e.Cancel = !saveChanges();
             }
         }
 
         /// <summary>
-        /// Asks before saving. Answering No discards the edits, and the form still closes.
+        /// Asks before saving. Answering No discards the edits, and the form still closes. Returns
+        /// false when the save was confirmed and failed.
         /// </summary>
-        private void saveChanges()
+        private bool saveChanges()
         {
 
             if (MessageBox.Show(rmRecipeEdit.GetString("DoYouWantToSaveChanges", Properties.Settings.Default.Culture), "Save", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
@@ -278,10 +280,10 @@ MessageBoxIcon.Warning);
                         if (Convert.ToDouble(nudRecipeNumber.Value) == Convert.ToDouble(row["RecipeNumber"]))
                         {
                             MessageBox.Show(rmRecipeEdit.GetString("RecipeNumberMustBeUnique", Properties.Settings.Default.Culture) + " " + row["RecipeNumber"].ToString() + " " + rmRecipeEdit.GetString("Exists", Properties.Settings.Default.Culture));
-                            // Restores the original number and returns without saving. The closing
-                            // already in progress continues, so the other edits are lost.
+                            // Restores the original number and returns without saving; the
+                            // other edits stay in the form.
                             nudRecipeNumber.Value = Convert.ToInt32(data["RecipeNumber"]);
-                            return;
+                            return false;
                         }
                     }
 
@@ -290,6 +292,7 @@ MessageBoxIcon.Warning);
 
                 try
                 {
+                    data.BeginEdit();
                     data["RecipeNumber"] = Convert.ToInt32(nudRecipeNumber.Value);
                     data["RecipeDesc"] = txRecipeDesc.Text;
                     data["RecipeName"] = txRecipeName.Text;
@@ -357,8 +360,8 @@ MessageBoxIcon.Warning);
                     data["MoistureOffset2"] = Convert.ToDecimal(nudMoistureOffset2.Value);
                     data["MoistureGain2"] = Convert.ToDecimal(nudMoistureGain2.Value);
                     // Convert.ToDecimal on the text throws for empty or non-numeric input. The
-                    // catch shows the error, and by then earlier fields have already been written
-                    // to the row.
+                    // catch shows the error and cancels the row edit, so earlier fields are not
+                    // kept either.
                     data["CalcGain"] = Convert.ToDecimal(txCalGain.Text);
                     data["CalcOffset"] = Convert.ToDecimal(txCalOffset.Text);
 
@@ -367,14 +370,17 @@ MessageBoxIcon.Warning);
                     data.EndEdit();
                     valueChanged = false;
                     Close();
-                    return;
+                    return true;
                 }
                 catch (Exception err)
                 {
-                    // On failure valueChanged stays true, but this closing still goes ahead.
+                    // On failure valueChanged stays true and the form stays open.
+                    data.CancelEdit();
                     MessageBox.Show(err.ToString());
+                    return false;
                 }
             }
+            return true;
         }
         private void ValueChanged(object sender, EventArgs e)
         {

@@ -122,9 +122,8 @@ namespace HCDatabaseEditor
         private void RecipeEditForm_Paint(object sender, PaintEventArgs e)
         {
 
-            // Fills the whole client area with a diagonal gradient on every repaint. The brush is
-            // not disposed here.
-            LinearGradientBrush brush = new LinearGradientBrush(this.ClientRectangle,
+            // Fills the whole client area with a diagonal gradient on every repaint.
+            using LinearGradientBrush brush = new LinearGradientBrush(this.ClientRectangle,
                             Color.CornflowerBlue,
                             Color.LightGoldenrodYellow,
                             45, true);

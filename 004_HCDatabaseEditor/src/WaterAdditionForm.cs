@@ -92,7 +92,7 @@ namespace HCDatabaseEditor
             }
             thisArea.AxisX.Title = rmWaterAddition.GetString("Time", HCDatabaseEditor.Properties.Settings.Default.Culture);
 
-            chWaterAddition.ChartAreas[0].AxisX.LabelStyle.Format = "hh:mm:ss";
+            chWaterAddition.ChartAreas[0].AxisX.LabelStyle.Format = "HH:mm:ss";
 
             // thisArea is never added to the chart. It only carries the titles, which are copied
             // to the designer's area.
@@ -318,7 +318,7 @@ namespace HCDatabaseEditor
             // by 0 while the form is minimised.
             if (FormBounds.Width > 0 && FormBounds.Height > 0)
             {
-                System.Drawing.Drawing2D.LinearGradientBrush lgbrush = new System.Drawing.Drawing2D.LinearGradientBrush(ClientRectangle,
+                using System.Drawing.Drawing2D.LinearGradientBrush lgbrush = new System.Drawing.Drawing2D.LinearGradientBrush(ClientRectangle,
                     Color.CornflowerBlue, Color.LightGoldenrodYellow, 45f, true);
 
                 // Vul het formulierachtergrondgebied met het verloopvenster

@@ -54,7 +54,7 @@ namespace HCDatabaseEditor
             chCompare.Series["Compare"].YValueType = ChartValueType.Double;
 
             // Set titles on the graph
-            chCompare.ChartAreas[0].AxisX.LabelStyle.Format = "hh:mm:ss";
+            chCompare.ChartAreas[0].AxisX.LabelStyle.Format = "HH:mm:ss";
             chCompare.ChartAreas[0].AxisX.Title = rmCompareGraph.GetString("EntryTime", Properties.Settings.Default.Culture);
             if (displayMoisture)
             {
@@ -77,7 +77,7 @@ namespace HCDatabaseEditor
         {
             // The gradient fills the whole client area on every paint. The chart and its area are
             // transparent, so it shows behind the plot.
-            LinearGradientBrush myBrush = new(this.ClientRectangle, Color.CornflowerBlue, Color.LightGoldenrodYellow, 45, true);
+            using LinearGradientBrush myBrush = new(this.ClientRectangle, Color.CornflowerBlue, Color.LightGoldenrodYellow, 45, true);
             Graphics gr = e.Graphics;
 
             gr.FillRectangle(myBrush, this.ClientRectangle);

@@ -99,6 +99,33 @@ public class MainWindowTests : IDisposable
     }
 
     [Fact]
+    public void ASaveOnClosingThatFailsKeepsTheFormOpenWithItsEdits()
+    {
+        AccessLevel.AccessNumber = 336;
+        Open();
+        Ui.Select(Grid("dgvRecipes"), 0);
+        var stayedOpen = new System.Collections.Generic.List<bool>();
+        Action<Form> edit = form =>
+        {
+            Ui.Find<TextBox>(form, "txRecipeName").Text = "Gravel";
+            Ui.Find<NumericUpDown>(form, "nudRecipeNumber").Value = 2;
+            form.Close(); // Yes, and the number in use is refused
+            stayedOpen.Add(form.Visible);
+            TextBox gain = Ui.Find<TextBox>(form, "txCalGain");
+            string text = gain.Text;
+            gain.Text = "";
+            form.Close(); // Yes, and the empty gain fails
+            stayedOpen.Add(form.Visible);
+            gain.Text = text;
+            form.Close(); // Yes
+        };
+        using (new Answers(edit, Answers.Press("Yes"), Answers.Press("OK"), Answers.Press("Yes"), Answers.Press("OK"), Answers.Press("Yes")))
+            Ui.Click(main, "btnEditRecipe");
+        Assert.Equal(new[] { true, true }, stayedOpen);
+        Assert.Equal("Gravel", Reread().Tables["Recipes"].Rows.Find(1)["RecipeName"]);
+    }
+
+    [Fact]
     public void MixTraceOpensWithItsWaterAdditionAndSingleGraph()
     {
         Open();
@@ -129,6 +156,20 @@ public class MainWindowTests : IDisposable
     [Fact]
     public void CalibrationMixIsComparedWithLaterMixes()
     {
+        // Mix 3 ran on for more than a thousand samples.
+        var start = (DateTime)Reread().Tables["MixLog"].Rows.Find(3)["EntryTime"];
+        using (var connection = new SqlCeConnection(SQLCETasks.CreateConnectionString(path, "Dalvevio")))
+        {
+            connection.Open();
+            SqlCeTransaction transaction = connection.BeginTransaction();
+            for (int s = 1; s <= 1100; s++)
+            {
+                var insert = new SqlCeCommand("INSERT INTO MixTrace (MixLog_ID, RecipeNumber, BatchNumber, EntryTime, SensorValue, SensorValueModeE, Action, WaterAmount) VALUES (3, 1, 3, @p0, 80.0, 0, 15, 0)", connection) { Transaction = transaction };
+                insert.Parameters.Add(new SqlCeParameter("p0", start.AddSeconds(90 + s)));
+                insert.ExecuteNonQuery();
+            }
+            transaction.Commit();
+        }
         Open();
         Ui.Select(Grid("dgvRecipes"), 0);
         Ui.Click(main, "btnCompare");
@@ -208,11 +249,20 @@ public class MainWindowTests : IDisposable
             grid.Columns.Add("Value", "Value");
             grid.Columns.Add("ValueModeA", "Value mode A");
             grid.Columns.Add("Batch", "Batch");
+            grid.Rows.Add(2.5, 1, null);
             grid.Rows.Add(1.5, null, 7);
             string file = Path.Combine(folder, Guid.NewGuid() + ".csv");
             using (new Answers(Answers.SaveAs(file)))
                 ExportToFile.ExportDGVToCSV(grid, "MixLog", 0);
             Assert.Equal("1.5,7,", Lines(File.ReadAllText(file)).Last());
+            // The text exports write an empty cell as an empty value.
+            string text = Path.Combine(folder, Guid.NewGuid() + ".txt"), textAtLevel = Path.Combine(folder, Guid.NewGuid() + ".txt");
+            using (new Answers(Answers.SaveAs(text)))
+                ExportToFile.SaveDGVToText(grid, "MixLog", "HC06");
+            Assert.Equal(2, Lines(File.ReadAllText(text)).Count(l => l.StartsWith("Value mode A")));
+            using (new Answers(Answers.SaveAs(textAtLevel)))
+                ExportToFile.SaveDGVToText(grid, "MixLog", "HC06", 0);
+            Assert.Equal(2, Lines(File.ReadAllText(textAtLevel)).Count(l => l.StartsWith("Batch")));
         }
     }
 

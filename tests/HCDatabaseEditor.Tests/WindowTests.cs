@@ -52,6 +52,9 @@ public class WindowTests : IDisposable
             Assert.Equal(2, counts["Trimming"]);
             Assert.Equal(traces[0].Rows.Count - 10, counts["ValvesClosed"]);
             Assert.Equal(1.5 * 7, series["CoarseAndFineValve"].Points[0].YValues[0]);
+            // Afternoon times read as such on the time axis.
+            string format = Ui.Find<Chart>(form, "chWaterAddition").ChartAreas[0].AxisX.LabelStyle.Format;
+            Assert.Equal("15:30:00", new DateTime(2024, 3, 5, 15, 30, 0).ToString(format));
         }
     }
 
@@ -71,6 +74,15 @@ public class WindowTests : IDisposable
                 Assert.Equal(moisture ? 9.2 : 41.0, points[0].YValues[0], 6);
             }
         }
+    }
+
+    [Fact]
+    public void ModeCheckLooksOnlyAtTheTableItIsGiven()
+    {
+        var check = new MeasurementModeCheck();
+        // Mix 3 was measured by a sensor that logs its measurement modes, mix 1 was not.
+        Assert.True(check.ModeCheckMixTrace(Traces(3)));
+        Assert.False(check.ModeCheckMixTrace(Traces(1)));
     }
 
     [Fact]
