@@ -152,11 +152,12 @@ namespace DBConverterWPF
 
         /// <summary>
         /// A temperature coefficient is per degree, so only the 1.8 scale factor applies and not
-        /// the 32 offset. For example, 0.5 per °C becomes 0.9 per °F.
+        /// the 32 offset. For example, 0.5 per °C becomes 0.9 per °F. As with temperatures, only
+        /// an American setup in Fahrenheit converts.
         /// </summary>
         internal object ConvertTemperatureCoefficientToDisplayUnit(double value)
         {
-            if (SetupAutoMapper.Language == Language.American)
+            if (SetupAutoMapper.Language == Language.American && SetupAutoMapper.TemperatureUnit == TemperatureUnit.Fahrenheit)
             {
                 value *= 1.8;
             }
@@ -170,7 +171,7 @@ namespace DBConverterWPF
         /// </summary>
         internal object ConvertTemperatureCoefficientToStoredUnit(double value)
         {
-            if (SetupAutoMapper.Language == Language.American)
+            if (SetupAutoMapper.Language == Language.American && SetupAutoMapper.TemperatureUnit == TemperatureUnit.Fahrenheit)
             {
                 value = value / 1.8;
             }
