@@ -229,8 +229,8 @@ namespace HCDatabaseEditor
         private void nudTemperatureCoefficient_ValueChanged(object sender, EventArgs e)
         {
             // The displayed coefficient is the stored value times gain 2. This limits the stored
-            // value to 100: with gain 0.18179 the cap is 100 * 0.18179 = 18.179, shown rounded as
-            // 18.2.
+            // value to 100: with gain 0.18179 the cap is 100 * 0.18179 = 18.179, set rounded down
+            // as 18.1.
             if (nudTemperatureCoefficient.Value / (Convert.ToDecimal(nudMoistureGain2.Value)) > 100)
             {
                 // Setting Value here raises this handler again. The cap is rounded down to one
