@@ -10,8 +10,7 @@ namespace DataBaseOperations
         {
             // The path is double-quoted and the password single-quoted inside the connection
             // string, with any apostrophe in it doubled.
-            string conString = string.Format(@"DataSource=""{0}""; Password='{1}'", Path, Password.Replace("'", "''"));
-            return conString;
+            return string.Format(@"DataSource=""{0}""; Password='{1}'", Path, Password.Replace("'", "''"));
         }
 
         //Wraps a table or column name in brackets so it cannot alter the statement.
@@ -99,13 +98,13 @@ namespace DataBaseOperations
                 using (SqlCeCommand command = conn.CreateCommand())
                 {
                     command.CommandText = Query;
-                    SqlCeParameter parameter1 = new SqlCeParameter("@tableName", SqlDbType.NVarChar, 128);
-                    parameter1.Value = tableName;
-                    command.Parameters.Add(parameter1);
+                    SqlCeParameter tableNameParameter = new SqlCeParameter("@tableName", SqlDbType.NVarChar, 128);
+                    tableNameParameter.Value = tableName;
+                    command.Parameters.Add(tableNameParameter);
 
-                    SqlCeParameter parameter2 = new SqlCeParameter("@columnName", SqlDbType.NVarChar, 128);
-                    parameter2.Value = columnName;
-                    command.Parameters.Add(parameter2);
+                    SqlCeParameter columnNameParameter = new SqlCeParameter("@columnName", SqlDbType.NVarChar, 128);
+                    columnNameParameter.Value = columnName;
+                    command.Parameters.Add(columnNameParameter);
 
                     // ExecuteScalar returns null when no row matches, so any returned row means
                     // the column exists.
