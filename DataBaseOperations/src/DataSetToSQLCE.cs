@@ -12,48 +12,41 @@ namespace DataBaseOperations
         /// </summary>
         public static void UpdateDatabase(string DatabasePath, DataSet DataSetToUpdate, string TableName, string Password)
         {
-            try
+            using (SqlCeConnection con = new SqlCeConnection(SQLCETasks.CreateConnectionString(DatabasePath, Password)))
             {
-                using (SqlCeConnection con = new SqlCeConnection(SQLCETasks.CreateConnectionString(DatabasePath, Password)))
+                con.Open();
+                using (SqlCeDataAdapter Adapter = new SqlCeDataAdapter("SELECT * FROM " + SQLCETasks.QuoteIdentifier(TableName), con))
                 {
-                    con.Open();
-                    using (SqlCeDataAdapter Adapter = new SqlCeDataAdapter("SELECT * FROM " + SQLCETasks.QuoteIdentifier(TableName), con))
+                    //Building required commands.
+                    SqlCeCommandBuilder CommandBuilder = new SqlCeCommandBuilder(Adapter);
+                    // Commands are built from the SELECT's schema, so the table needs a
+                    // primary key for update and delete commands to be generated.
+                    Adapter.InsertCommand = CommandBuilder.GetInsertCommand();
+                    Adapter.UpdateCommand = CommandBuilder.GetUpdateCommand();
+                    Adapter.DeleteCommand = CommandBuilder.GetDeleteCommand();
+                    //Beginning the transaction (needed for all following operations).
+                    using (SqlCeTransaction transaction = con.BeginTransaction(IsolationLevel.RepeatableRead))
                     {
-                        //Building required commands.
-                        SqlCeCommandBuilder CommandBuilder = new SqlCeCommandBuilder(Adapter);
-                        // Commands are built from the SELECT's schema, so the table needs a
-                        // primary key for update and delete commands to be generated.
-                        Adapter.InsertCommand = CommandBuilder.GetInsertCommand();
-                        Adapter.UpdateCommand = CommandBuilder.GetUpdateCommand();
-                        Adapter.DeleteCommand = CommandBuilder.GetDeleteCommand();
-                        //Beginning the transaction (needed for all following operations).
-                        using (SqlCeTransaction transaction = con.BeginTransaction(IsolationLevel.RepeatableRead))
+                        try
                         {
-                            try
-                            {
-                                //transaction needs to be assigned to all commands in the SqlCeDataAdapter
-                                Adapter.SelectCommand.Transaction = transaction;
-                                Adapter.InsertCommand.Transaction = transaction;
-                                Adapter.UpdateCommand.Transaction = transaction;
-                                Adapter.DeleteCommand.Transaction = transaction;
-                                //Performing the operation
-                                Adapter.Update(DataSetToUpdate, TableName);
-                                //Committing the changes to the database,
-                                transaction.Commit();
-                            }
-                            catch (Exception)
-                            {
-                                // A failed update is rolled back and passed on to the caller.
-                                transaction.Rollback();
-                                throw;
-                            }
+                            //transaction needs to be assigned to all commands in the SqlCeDataAdapter
+                            Adapter.SelectCommand.Transaction = transaction;
+                            Adapter.InsertCommand.Transaction = transaction;
+                            Adapter.UpdateCommand.Transaction = transaction;
+                            Adapter.DeleteCommand.Transaction = transaction;
+                            //Performing the operation
+                            Adapter.Update(DataSetToUpdate, TableName);
+                            //Committing the changes to the database,
+                            transaction.Commit();
+                        }
+                        catch (Exception)
+                        {
+                            // A failed update is rolled back and passed on to the caller.
+                            transaction.Rollback();
+                            throw;
                         }
                     }
                 }
-            }
-            catch
-            {
-                throw;
             }
         }
 
@@ -116,7 +109,7 @@ namespace DataBaseOperations
             using (SqlCeConnection conn = new SqlCeConnection(SQLCETasks.CreateConnectionString(Path, Password)))
             {
                 conn.Open();
-                //Getting the databable
+                //Getting the DataTable
                 DataTable dataTable = new SqlCeCommand("SELECT " + SQLCETasks.QuoteIdentifier(ColumnName) + " FROM " + SQLCETasks.QuoteIdentifier(TableName), conn).ExecuteReader(CommandBehavior.SchemaOnly | CommandBehavior.KeyInfo).GetSchemaTable();
                 // The query selects a single column, so the schema table has exactly one row
                 // describing it.
@@ -149,7 +142,7 @@ namespace DataBaseOperations
                 NewSeed = MaxID + 1;
                 // The next identity value becomes MaxID + 1 with step 1; with IDs up to 41 the
                 // next insert gets 42.
-                new SqlCeCommand("ALTER TABLE " + SQLCETasks.QuoteIdentifier(TableName) + " ALTER COLUMN ID IDENTITY (" + (MaxID + 1).ToString() + ",1)", conn).ExecuteNonQuery();
+                new SqlCeCommand("ALTER TABLE " + SQLCETasks.QuoteIdentifier(TableName) + " ALTER COLUMN ID IDENTITY (" + NewSeed.ToString() + ",1)", conn).ExecuteNonQuery();
             }
             finally
             {
@@ -199,7 +192,7 @@ namespace DataBaseOperations
             if (!DataSetToAlter.Tables[Table].Columns.Contains(ColName))
             {
                 DataSetToAlter.Tables[Table].Columns.Add(ColName);
-                SQLCETasks.AddColumn(Table, ColName, Value.ToString(), ValueLength, Path, Password);
+                SQLCETasks.AddColumn(Table, ColName, Value, ValueLength, Path, Password);
                 foreach (DataRow r in DataSetToAlter.Tables[Table].Rows)
                 {
                     r[ColName] = Value;
@@ -242,7 +235,7 @@ namespace DataBaseOperations
             {
                 DatasetToAlter.Tables[Table].Columns.Add(ColName);
                 // Text columns added through this overload are always nvarchar(250).
-                SQLCETasks.AddColumn(Table, ColName, Value.ToString(), 250, Path,Password);
+                SQLCETasks.AddColumn(Table, ColName, Value, 250, Path,Password);
                 foreach (DataRow r in DatasetToAlter.Tables[Table].Rows)
                 {
                     r[ColName] = Value;
@@ -284,7 +277,7 @@ namespace DataBaseOperations
                 DatasetToAlter.Tables[Table].Columns.Add(ColName, typeof(float));
                 // The database column is created as float while the DataTable column holds
                 // System.Single.
-                SQLCETasks.AddColumn(Table, ColName, Convert.ToSingle(Value),Path,Password);
+                SQLCETasks.AddColumn(Table, ColName, Value,Path,Password);
                 foreach (DataRow r in DatasetToAlter.Tables[Table].Rows)
                 {
                     r[ColName] = Value;
