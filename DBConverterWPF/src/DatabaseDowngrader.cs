@@ -275,20 +275,20 @@ namespace DBConverterWPF
                         sqlMixTrace.BatchNumber = (int)mixLog.BatchNumber!;
                         sqlMixTrace.RecipeNumber = (int)mixLog.RecipeNumber!;
 
-                        var properties2 = typeof(HC06MixTrace).GetProperties().Where(p => p.Name != "ID");
-                        var columns2 = string.Join(", ", properties2.Select(p => p.Name));
-                        var values2 = string.Join(", ", properties2.Select(p => "@" + p.Name));
-                        var query2 = $"INSERT INTO MixTrace ({columns2}) VALUES ({values2})";
+                        var traceProperties = typeof(HC06MixTrace).GetProperties().Where(p => p.Name != "ID");
+                        var traceColumns = string.Join(", ", traceProperties.Select(p => p.Name));
+                        var traceValues = string.Join(", ", traceProperties.Select(p => "@" + p.Name));
+                        var traceQuery = $"INSERT INTO MixTrace ({traceColumns}) VALUES ({traceValues})";
 
-                        using (SqlCeCommand command2 = new SqlCeCommand(query2, compactSqlConnection))
+                        using (SqlCeCommand traceCommand = new SqlCeCommand(traceQuery, compactSqlConnection))
                         {
-                            foreach (var prop in properties2)
+                            foreach (var prop in traceProperties)
                             {
                                 var value = prop.GetValue(sqlMixTrace);
-                                command2.Parameters.AddWithValue("@" + prop.Name, value ?? DBNull.Value);
+                                traceCommand.Parameters.AddWithValue("@" + prop.Name, value ?? DBNull.Value);
                             }
 
-                            command2.ExecuteNonQuery();
+                            traceCommand.ExecuteNonQuery();
                         }
                     }
 
