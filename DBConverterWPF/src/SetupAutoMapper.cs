@@ -38,10 +38,10 @@ namespace DBConverterWPF
                     userAccountsConfig.ForMember(mapping.Key, opt => opt.MapFrom(mapping.Value));
                 }
 
-                var hC06UserAccountsConfig = cfg.CreateMap<HC06UserAccounts, UserAccounts>();
+                var hc06UserAccountsConfig = cfg.CreateMap<HC06UserAccounts, UserAccounts>();
                 foreach (var mapping in PropertyDictionary.UserAccountsMap)
                 {
-                    hC06UserAccountsConfig.ForMember(mapping.Value, opt => opt.MapFrom(mapping.Key));
+                    hc06UserAccountsConfig.ForMember(mapping.Value, opt => opt.MapFrom(mapping.Key));
                 }
 
 
@@ -109,13 +109,13 @@ namespace DBConverterWPF
                     .ForMember(dest => dest.SystemMaxTemp, opt => opt.MapFrom(src => new Converter().ConvertTemperatureToDisplayUnit(src.SystemMaxTemp)))
                     .ForMember(dest => dest.SystemMinTemp, opt => opt.MapFrom(src => new Converter().ConvertTemperatureToDisplayUnit(src.SystemMinTemp)));
 
-                var hcSystemParametersConfig = cfg.CreateMap<HC06SystemParameters, SystemParameters>();
+                var hc06SystemParametersConfig = cfg.CreateMap<HC06SystemParameters, SystemParameters>();
                 foreach (var mapping in PropertyDictionary.SystemParametersMap)
                 {
-                    hcSystemParametersConfig.ForMember(mapping.Value, opt => opt.MapFrom(mapping.Key));
+                    hc06SystemParametersConfig.ForMember(mapping.Value, opt => opt.MapFrom(mapping.Key));
                 }
 
-                hcSystemParametersConfig
+                hc06SystemParametersConfig
                     .ForMember(dest => dest.MeterPulses, opt => opt.MapFrom(src => new Converter().ConvertVolumeToDisplayUnit(src.MeterPulses)))
                     .ForMember(dest => dest.FineDelivery, opt => opt.MapFrom(src => new Converter().ConvertVolumeToStoredUnit(src.FineDelivery)))
                     .ForMember(dest => dest.FineInflightWater, opt => opt.MapFrom(src => new Converter().ConvertVolumeToStoredUnit(src.FineInflightWater)))
