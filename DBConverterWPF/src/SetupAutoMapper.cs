@@ -104,7 +104,7 @@ namespace DBConverterWPF
                     .ForMember(dest => dest.FineDelivery, opt => opt.MapFrom(src => new Converter().ConvertVolumeToDisplayUnit(src.FineDelivery)))
                     .ForMember(dest => dest.FineInflightWater, opt => opt.MapFrom(src => new Converter().ConvertVolumeToDisplayUnit(src.FineInflightWater)))
                     .ForMember(dest => dest.CoarseInflightWater, opt => opt.MapFrom(src => new Converter().ConvertVolumeToDisplayUnit(src.CoarseInflightWater)))
-                    .ForMember(dest => dest.WeighScaleFullAVal, opt => opt.MapFrom(src => new Converter().ConvertWeightToDisplayUnit((double)src.WeighScaleFullAval)))
+                    .ForMember(dest => dest.WeighScaleFullAVal, opt => opt.MapFrom(src => new Converter().ConvertWeightToDisplayUnit(src.WeighScaleFullAval)))
                     .ForMember(dest => dest.WeighScaleFullWeight, opt => opt.MapFrom(src => new Converter().ConvertWeightToDisplayUnit(src.WeighScaleFullWeight)))
                     .ForMember(dest => dest.SystemMaxTemp, opt => opt.MapFrom(src => new Converter().ConvertTemperatureToDisplayUnit(src.SystemMaxTemp)))
                     .ForMember(dest => dest.SystemMinTemp, opt => opt.MapFrom(src => new Converter().ConvertTemperatureToDisplayUnit(src.SystemMinTemp)));
