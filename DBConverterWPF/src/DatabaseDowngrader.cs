@@ -27,7 +27,7 @@ namespace DBConverterWPF
         /// Returns false on any exception. A partly filled .sdf file may be left behind, and it is
         /// deleted on the next run.
         /// </summary>
-        public bool DowngradeDatabase(string sqliteConnectionString, string destinationFolder)
+        public bool DowngradeDatabase(string sqliteDatabasePath, string destinationFolder)
         {
             // The mapper must be set up before the data is mapped and before ArchivePopulator uses
             // SetupAutoMapper.Mapper.
@@ -64,12 +64,12 @@ namespace DBConverterWPF
                     CreateTableFromModel(typeof(HC06UserAccounts), connection);
 
                     var options = new DbContextOptionsBuilder<HydroControlDbContext>()
-                        .UseSqlite("Data Source=" + sqliteConnectionString + ";Pooling=False")
+                        .UseSqlite("Data Source=" + sqliteDatabasePath + ";Pooling=False")
                         .Options;
 
                     // Populate the Data Dictionary used in this class and also the other classes that is initialized 
                     // in the ArchivePopulator class before here.
-                    ArchivePopulator.FillInMissingData(sqliteConnectionString, SetupAutoMapper.Mapper);
+                    ArchivePopulator.FillInMissingData(sqliteDatabasePath, SetupAutoMapper.Mapper);
 
                     using (var context = new HydroControlDbContext(options))
                     {
