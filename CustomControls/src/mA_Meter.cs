@@ -139,23 +139,23 @@ namespace CustomControls
             e.Graphics.DrawArc(scalepen, origin.X - lengthofarrow, origin.Y - lengthofarrow, lengthofarrow * 2, lengthofarrow * 2, 247, 46);
 
             //draw arrow
-            int temp;
+            int needleangle;
             // The value is mapped onto the 46 degree sweep and clamped to it. With Min 0 and Max
             // 20, 10 mA gives 23, which plus 247 is 270, pointing straight up.
-            temp = (int)((mAvalue - min) / (double)(max - min) * 46);
-            if (temp < 0)
-                temp = 0;
-            if (temp > 46)
-                temp = 46;
-            temp += 247;
+            needleangle = (int)((mAvalue - min) / (max - min) * 46);
+            if (needleangle < 0)
+                needleangle = 0;
+            if (needleangle > 46)
+                needleangle = 46;
+            needleangle += 247;
 
 
-            // temp / 360 * 6.28 turns degrees into radians. The needle runs from 10 pixels outside
-            // the arc to 2 * py / 5 inside it.
-            pt1.X = (int)(origin.X + ((lengthofarrow + border) * Math.Cos(temp / 360.0 * 6.28)));
-            pt1.Y = (int)(origin.Y + ((lengthofarrow + border) * Math.Sin(temp / 360.0 * 6.28)));
-            pt2.X = (int)(origin.X + ((lengthofarrow - (2 * py) / 5) * Math.Cos(temp / 360.0 * 6.28)));
-            pt2.Y = (int)(origin.Y + ((lengthofarrow - (2 * py) / 5) * Math.Sin(temp / 360.0 * 6.28)));
+            // needleangle / 360 * 6.28 turns degrees into radians. The needle runs from 10 pixels
+            // outside the arc to 2 * py / 5 inside it.
+            pt1.X = (int)(origin.X + ((lengthofarrow + border) * Math.Cos(needleangle / 360.0 * 6.28)));
+            pt1.Y = (int)(origin.Y + ((lengthofarrow + border) * Math.Sin(needleangle / 360.0 * 6.28)));
+            pt2.X = (int)(origin.X + ((lengthofarrow - (2 * py) / 5) * Math.Cos(needleangle / 360.0 * 6.28)));
+            pt2.Y = (int)(origin.Y + ((lengthofarrow - (2 * py) / 5) * Math.Sin(needleangle / 360.0 * 6.28)));
 
             scalepen.Color = Color.Black;
             scalepen.Width = 1;
