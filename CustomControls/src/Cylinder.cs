@@ -168,11 +168,11 @@ namespace CustomControls
 			int TargetRingTop;
 
 			// Draw a cylinder of our value
-			double lidsize;
+			double ratio;
 
 			// Fraction of the tank that is full: 25 of 100 gives 0.25. A MaxValue of zero gives
 			// Infinity or NaN here, because double division does not throw.
-			lidsize = currentvalue / maxvalue;
+			ratio = currentvalue / maxvalue;
 
 			//cut the rim off both ends
 			int lidheight = 3;
@@ -228,7 +228,7 @@ namespace CustomControls
 
 
 				//lower the middle a little
-				middle.Height = (int)Convert.ToInt16(middle.Height - (middle.Height * lidsize));
+				middle.Height = Convert.ToInt16(middle.Height - (middle.Height * ratio));
 
 				//place the water surface at the bottom of the empty area
 				valuepoint.Y = middle.Height - 1;
