@@ -155,9 +155,9 @@ namespace CustomControls
             brush.SetSigmaBellShape(0.5f, 1f);
             waterbrush.SetSigmaBellShape(0.5f, 1f);
 
-            using SolidBrush b3 = new (Color.Transparent);
+            using SolidBrush background = new (Color.Transparent);
             using Pen p = new (Color.Black, 1f);
-            g.FillRectangle(b3, ClientRectangle);
+            g.FillRectangle(background, ClientRectangle);
             g.FillPath(brush, path); //Draw the outer area
 
             // Order matters. The base ellipse and the whole column are filled with water first.
