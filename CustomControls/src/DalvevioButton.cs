@@ -219,15 +219,15 @@ namespace CustomControls
             cornersize = new Size(50, 50);
             SweepAngle = (float)90.0;
 
-            this.MouseDown += new MouseEventHandler(fancyButton1_MouseDown);
-            this.MouseUp += new MouseEventHandler(fancyButton1_MouseUp);
+            this.MouseDown += new MouseEventHandler(FancyButton_MouseDown);
+            this.MouseUp += new MouseEventHandler(FancyButton_MouseUp);
         }
 
         /// <summary>
         /// Any mouse button swaps the two shades so the button looks pressed, and MouseUp swaps
         /// them back. The fields are assigned directly so the shade setters do not each repaint.
         /// </summary>
-        private void fancyButton1_MouseDown(object sender, MouseEventArgs e)
+        private void FancyButton_MouseDown(object sender, MouseEventArgs e)
         {
             Color fshade;
 
@@ -245,7 +245,7 @@ namespace CustomControls
                 RepeatTimer.Enabled = true;
             }
         }
-        private void fancyButton1_MouseUp(object sender, MouseEventArgs e)
+        private void FancyButton_MouseUp(object sender, MouseEventArgs e)
         {
             Color fshade;
 
