@@ -189,13 +189,13 @@ namespace CustomControls
 			//Create a gradient brush to fill the rectangle
 			using LinearGradientBrush br = new LinearGradientBrush(ClientRectangle
 			, cylinderfirstshade, cylindersecondshade,
-			 (float)0, false);
+			 0F, false);
 			br.SetSigmaBellShape(.5f, 1f);
 
 			//Create a gradient brush to fill the rectangle
 			using LinearGradientBrush waterbr = new LinearGradientBrush(ClientRectangle
 			, waterfirstshade, watersecondshade,
-			 (float)0, false);
+			 0F, false);
 			waterbr.SetSigmaBellShape(.5f, 1f);
 
 			

@@ -217,7 +217,7 @@ namespace CustomControls
             // This call is required by the Windows.Forms Designer.
             InitializeComponent();
             cornersize = new Size(50, 50);
-            SweepAngle = (float)90.0;
+            SweepAngle = 90F;
 
             this.MouseDown += new MouseEventHandler(FancyButton_MouseDown);
             this.MouseUp += new MouseEventHandler(FancyButton_MouseUp);
@@ -263,7 +263,7 @@ namespace CustomControls
             //Create a gradient brush to fill the rectangle
             LinearGradientBrush br = new LinearGradientBrush(ClientRectangle
             , firstshade, secondshade,
-             (float)0, false);
+             0F, false);
             br.SetSigmaBellShape(.5f, 1f);
 
             

@@ -58,7 +58,7 @@ namespace CustomControls
         {
             //Create a gradient brush to fill the rectangle
             using LinearGradientBrush br = new LinearGradientBrush(ClientRectangle
-                , Color.LightGray, Color.White, (float)45, true);
+                , Color.LightGray, Color.White, 45F, true);
 
             // Every paint forces the control back to a square of SideLength. A size set in the
             // designer is overridden, and a new SideLength takes effect at the next paint.

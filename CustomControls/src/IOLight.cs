@@ -118,14 +118,14 @@ namespace CustomControls
             //Create a gradient brush to fill the rectangle
             using LinearGradientBrush offbrush = new LinearGradientBrush(ClientRectangle
                     , offshade1, offshade2,
-                    (float)0, false);
+                    0F, false);
             // Focus 0.5 with scale 1 puts the second shade in the horizontal centre, fading to the
             // first shade at both side edges. This gives the round highlight.
             offbrush.SetSigmaBellShape(.5f, 1f);
 
             using LinearGradientBrush onbrush = new LinearGradientBrush(ClientRectangle
                     , onshade1, onshade2,
-                    (float)0, false);
+                    0F, false);
             onbrush.SetSigmaBellShape(.5f, 1f);
 
             // One pixel less in each direction keeps the right and bottom of the 1 pixel outline
