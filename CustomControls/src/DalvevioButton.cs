@@ -311,19 +311,19 @@ namespace CustomControls
                     {
                         SolidBrush holdtext = new SolidBrush(this.ForeColor);
                         SolidBrush greytext = new SolidBrush(SystemColors.ControlDark);
-                        StringFormat stp = new StringFormat();
-                        stp.Alignment = StringAlignment.Center;
-                        stp.Trimming = StringTrimming.EllipsisCharacter;
-                        stp.LineAlignment = StringAlignment.Center;
+                        StringFormat sf = new StringFormat();
+                        sf.Alignment = StringAlignment.Center;
+                        sf.Trimming = StringTrimming.EllipsisCharacter;
+                        sf.LineAlignment = StringAlignment.Center;
 
                         if (this.Enabled == true)
-                            pe.Graphics.DrawString(this.Text, this.Font, holdtext, EntireRectangle, stp);
+                            pe.Graphics.DrawString(this.Text, this.Font, holdtext, EntireRectangle, sf);
                         else
-                            pe.Graphics.DrawString(this.Text, this.Font, greytext, EntireRectangle, stp);
+                            pe.Graphics.DrawString(this.Text, this.Font, greytext, EntireRectangle, sf);
 
                         holdtext.Dispose();
                         greytext.Dispose();
-                        stp.Dispose();
+                        sf.Dispose();
                     }
                     break;
 

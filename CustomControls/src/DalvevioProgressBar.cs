@@ -110,18 +110,18 @@ namespace CustomControls
             if (this.Text.Length > 0)
             {
                 SolidBrush holdtext = new SolidBrush(ForeColor);
-                StringFormat stp = new StringFormat();
-                stp.Alignment = StringAlignment.Center;
-                stp.Trimming = StringTrimming.EllipsisCharacter;
-                stp.LineAlignment = StringAlignment.Center;
+                StringFormat sf = new StringFormat();
+                sf.Alignment = StringAlignment.Center;
+                sf.Trimming = StringTrimming.EllipsisCharacter;
+                sf.LineAlignment = StringAlignment.Center;
 
                 Rectangle rect = new Rectangle(0, 0, Width, Height);
 
                 //paint the text centred over the whole control
-                pe.Graphics.DrawString(Text, Font, holdtext, rect, stp);
+                pe.Graphics.DrawString(Text, Font, holdtext, rect, sf);
 
                 holdtext.Dispose();
-                stp.Dispose();
+                sf.Dispose();
             }
 
         }
