@@ -15,7 +15,7 @@ namespace HC06Support
         /// </summary>
         /// <param name="DataToCheck">Firmware settings database in memory</param>
         /// <returns>String of correct unit</returns>
-        public static string GetUnit(DataTable DataToCheck, WaterModeType SiUnits)
+        public static string GetUnit(DataTable DataToCheck, WaterModeType WaterMode)
         {
             string result;
             Language languageUsed = (Language)DataToCheck.Rows[0]["LanguageUsed"];
@@ -25,7 +25,7 @@ namespace HC06Support
             {
                 // A water mode not listed falls back to the volume label ("L" here, "Gal" below),
                 // so it shows the same as Metered. Timed is "s" in both branches.
-                result = SiUnits switch
+                result = WaterMode switch
                 {
                     WaterModeType.Weighed => "kg",
                     WaterModeType.Metered => "L" ,
@@ -35,7 +35,7 @@ namespace HC06Support
             }
             else
             {
-                result = SiUnits switch
+                result = WaterMode switch
                 {
                     WaterModeType.Weighed => "lbs",
                     WaterModeType.Metered => "Gal",
