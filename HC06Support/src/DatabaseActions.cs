@@ -1796,7 +1796,7 @@ namespace HC06Support
                             }
                             // As well as add all the associated tempmixlogs to the same location
                             DataRow[] CorrespondingMixtraces = DataSetToRemoveLogsFrom.Tables["MixTrace"].Select("MixLog_ID = " + dr3["ID"].ToString());
-                            int PasserBy = 0;
+                            int TracesPassed = 0;
                             foreach (DataRow dr4 in CorrespondingMixtraces)
                             {
                                 try
@@ -1809,14 +1809,14 @@ namespace HC06Support
                                     continue;
                                 }
                                 dr4.Delete();
-                                PasserBy++;
+                                TracesPassed++;
                                 // To avoid an overflow error being thrown, if the number of passes exceeds a set amount then wait a minuscule amount to avoid the error
-                                if (PasserBy == 10)
+                                if (TracesPassed == 10)
                                 {
                                     // Pauses 10 ms after every 10 trace inserts. Each insert opens
                                     // its own connection.
                                     Thread.Sleep(10);
-                                    PasserBy = 0;
+                                    TracesPassed = 0;
                                 }
                             }
                         }
