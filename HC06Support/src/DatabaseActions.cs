@@ -1657,7 +1657,7 @@ namespace HC06Support
 
                     }
                     // find all the records alter than that id and store it in a datarow to pass back to the subroutine for deletion.
-                    DataRow[] dr = DataSetToRemoveLogsFrom.Tables["MixLog"].Select("ID < '" + OldestLogIDToKeep.ToString() + "' AND NOT CalibrationMix", "EntryTime asc");
+                    DataRow[] oldLogs = DataSetToRemoveLogsFrom.Tables["MixLog"].Select("ID < '" + OldestLogIDToKeep.ToString() + "' AND NOT CalibrationMix", "EntryTime asc");
 
 
                     //Retrieve all file pieces that we will need to search through to find the correct file, as we will match the folder to check its contents and create our own
@@ -1780,7 +1780,7 @@ namespace HC06Support
                     // Copy everything into the new database, in piecemeal fashion starting with the mixlog first
                     int RowsPassed = 0;
 
-                    foreach (DataRow dr3 in dr)
+                    foreach (DataRow dr3 in oldLogs)
                     {
                         if ((bool)dr3["CalibrationMix"] == false)
                         {
@@ -1881,10 +1881,10 @@ namespace HC06Support
                 {
 
                     // find all the records alter than that id and store it in a datarow to pass back to the subroutine for deletion.
-                    DataRow[] dr = DataSetToRemoveLogsFrom.Tables["MixLog"].Select("ID < '" + OldestLogIDToKeep.ToString() + "' AND NOT CalibrationMix", "EntryTime asc");
+                    DataRow[] oldLogs = DataSetToRemoveLogsFrom.Tables["MixLog"].Select("ID < '" + OldestLogIDToKeep.ToString() + "' AND NOT CalibrationMix", "EntryTime asc");
 
                     // Delete the found mixtraces from the database
-                    foreach (DataRow dr3 in dr)
+                    foreach (DataRow dr3 in oldLogs)
                     {
                         if ((bool)dr3["CalibrationMix"] == false)
                         {
@@ -1919,10 +1919,10 @@ namespace HC06Support
                 // The filter compares against FromTime formatted with the current culture. The
                 // loop below checks each row again with a typed DateTime comparison, so only rows
                 // at or before FromTime are deleted.
-                DataRow[] dr = DataSetToRemoveFrom.Tables["MixTrace"].Select("EntryTime <= '" + FromTime.ToString() + "'");
-                if (dr != null)
+                DataRow[] oldTraces = DataSetToRemoveFrom.Tables["MixTrace"].Select("EntryTime <= '" + FromTime.ToString() + "'");
+                if (oldTraces != null)
                 {
-                    foreach (DataRow dr3 in dr)
+                    foreach (DataRow dr3 in oldTraces)
                     {
                         if ((DateTime)dr3["EntryTime"] <= FromTime)
                         {
