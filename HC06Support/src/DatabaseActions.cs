@@ -1588,9 +1588,9 @@ namespace HC06Support
                     {
                         CorrespondingMixtraces = DataSetToRemoveLogsFrom.Tables["MixTrace"].Select("MixLog_ID = " + dr["ID"].ToString());
                     }
-                    foreach (DataRow dr2 in CorrespondingMixtraces)//Delete all the mixtrace data from this mixlog
+                    foreach (DataRow mixTrace in CorrespondingMixtraces)//Delete all the mixtrace data from this mixlog
                     {
-                        dr2.Delete();
+                        mixTrace.Delete();
                     }
                     dr.Delete();
                 }
@@ -1762,17 +1762,17 @@ namespace HC06Support
                     {
                         // Replicate all recipes and sys params across,
 
-                        foreach (DataRow dr3 in DataSetToRemoveLogsFrom.Tables["Recipes"].Rows)
+                        foreach (DataRow row in DataSetToRemoveLogsFrom.Tables["Recipes"].Rows)
                         {
-                            AddRecordToDatabaseWithID(fullpath, "Recipes", dr3);
+                            AddRecordToDatabaseWithID(fullpath, "Recipes", row);
                         }
-                        foreach (DataRow dr3 in DataSetToRemoveLogsFrom.Tables["SystemParameters"].Rows)
+                        foreach (DataRow row in DataSetToRemoveLogsFrom.Tables["SystemParameters"].Rows)
                         {
-                            AddRecordToDatabaseWithID(fullpath, "SystemParameters", dr3);
+                            AddRecordToDatabaseWithID(fullpath, "SystemParameters", row);
                         }
-                        foreach (DataRow dr3 in DataSetToRemoveLogsFrom.Tables["UserAccounts"].Rows)
+                        foreach (DataRow row in DataSetToRemoveLogsFrom.Tables["UserAccounts"].Rows)
                         {
-                            AddRecordToDatabaseWithID(fullpath, "UserAccounts", dr3);
+                            AddRecordToDatabaseWithID(fullpath, "UserAccounts", row);
                         }
 
                     }
@@ -1780,13 +1780,13 @@ namespace HC06Support
                     // Copy everything into the new database, in piecemeal fashion starting with the mixlog first
                     int RowsPassed = 0;
 
-                    foreach (DataRow dr3 in oldLogs)
+                    foreach (DataRow mixLog in oldLogs)
                     {
-                        if ((bool)dr3["CalibrationMix"] == false)
+                        if ((bool)mixLog["CalibrationMix"] == false)
                         {
                             try
                             {
-                                AddRecordToDatabaseWithID(fullpath, "MixLog", dr3);
+                                AddRecordToDatabaseWithID(fullpath, "MixLog", mixLog);
                             }
                             catch (Exception)
                             {
@@ -1795,20 +1795,20 @@ namespace HC06Support
                                 continue;
                             }
                             // As well as add all the associated tempmixlogs to the same location
-                            DataRow[] CorrespondingMixtraces = DataSetToRemoveLogsFrom.Tables["MixTrace"].Select("MixLog_ID = " + dr3["ID"].ToString());
+                            DataRow[] CorrespondingMixtraces = DataSetToRemoveLogsFrom.Tables["MixTrace"].Select("MixLog_ID = " + mixLog["ID"].ToString());
                             int TracesPassed = 0;
-                            foreach (DataRow dr4 in CorrespondingMixtraces)
+                            foreach (DataRow mixTrace in CorrespondingMixtraces)
                             {
                                 try
                                 {
-                                    AddRecordToDatabaseWithID(fullpath, "MixTrace", dr4);
+                                    AddRecordToDatabaseWithID(fullpath, "MixTrace", mixTrace);
                                 }
                                 catch (Exception)
                                 {
                                     // A trace that cannot be copied is kept here.
                                     continue;
                                 }
-                                dr4.Delete();
+                                mixTrace.Delete();
                                 TracesPassed++;
                                 // To avoid an overflow error being thrown, if the number of passes exceeds a set amount then wait a minuscule amount to avoid the error
                                 if (TracesPassed == 10)
@@ -1829,12 +1829,12 @@ namespace HC06Support
                         }
                         // This deletion only marks the row in the DataSet. The database changes
                         // only when UpdateDatabase runs at the end, traces first and then logs.
-                        dr3.Delete();
+                        mixLog.Delete();
                     }
                     // Once all the mix logs have been moved to new location, then search for any mix traces that arent linked to a mix log at all on the assumption that all the logs have been deleted as a result of this method
-                    foreach (DataRow dr3 in DataSetToRemoveLogsFrom.Tables["MixTrace"].Select("MixLog_ID = 0"))
+                    foreach (DataRow mixTrace in DataSetToRemoveLogsFrom.Tables["MixTrace"].Select("MixLog_ID = 0"))
                     {
-                        dr3.Delete();
+                        mixTrace.Delete();
                     }
                 }
                 // MixTrace is written before MixLog, so traces are removed before the logs they
@@ -1884,26 +1884,26 @@ namespace HC06Support
                     DataRow[] oldLogs = DataSetToRemoveLogsFrom.Tables["MixLog"].Select("ID < '" + OldestLogIDToKeep.ToString() + "' AND NOT CalibrationMix", "EntryTime asc");
 
                     // Delete the found mixtraces from the database
-                    foreach (DataRow dr3 in oldLogs)
+                    foreach (DataRow mixLog in oldLogs)
                     {
-                        if ((bool)dr3["CalibrationMix"] == false)
+                        if ((bool)mixLog["CalibrationMix"] == false)
                         {
 
 
-                            DataRow[] CorrespondingMixtraces = DataSetToRemoveLogsFrom.Tables["MixTrace"].Select("MixLog_ID = " + dr3["ID"].ToString());
+                            DataRow[] CorrespondingMixtraces = DataSetToRemoveLogsFrom.Tables["MixTrace"].Select("MixLog_ID = " + mixLog["ID"].ToString());
 
-                            foreach (DataRow dr4 in CorrespondingMixtraces)
+                            foreach (DataRow mixTrace in CorrespondingMixtraces)
                             {
-                                dr4.Delete();
+                                mixTrace.Delete();
 
                             }
-                            dr3.Delete();
+                            mixLog.Delete();
                         }
                     }
                     // Once the mix logs have been deleted, search for any mix traces that arent linked to a mix log at all and delete them too
-                    foreach (DataRow dr3 in DataSetToRemoveLogsFrom.Tables["MixTrace"].Select("MixLog_ID = 0"))
+                    foreach (DataRow mixTrace in DataSetToRemoveLogsFrom.Tables["MixTrace"].Select("MixLog_ID = 0"))
                     {
-                        dr3.Delete();
+                        mixTrace.Delete();
                     }
 
                 }
@@ -1922,11 +1922,11 @@ namespace HC06Support
                 DataRow[] oldTraces = DataSetToRemoveFrom.Tables["MixTrace"].Select("EntryTime <= '" + FromTime.ToString() + "'");
                 if (oldTraces != null)
                 {
-                    foreach (DataRow dr3 in oldTraces)
+                    foreach (DataRow mixTrace in oldTraces)
                     {
-                        if ((DateTime)dr3["EntryTime"] <= FromTime)
+                        if ((DateTime)mixTrace["EntryTime"] <= FromTime)
                         {
-                            dr3.Delete();
+                            mixTrace.Delete();
                         }
                     }
                     DataSetToSqlCE.UpdateDatabase(FileName, DataSetToRemoveFrom, "MixTrace", "Dalvevio");
