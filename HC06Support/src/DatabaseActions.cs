@@ -804,38 +804,38 @@ namespace HC06Support
 
                 // Retrieve the amount of indivdual columns and build up the text to add the csv lines into the database.
                 int count = NewRow.Table.Columns.Count;
-                int currentrow = 0;
-                foreach (DataColumn ColName in NewRow.Table.Columns)
+                int currentColumn = 0;
+                foreach (DataColumn column in NewRow.Table.Columns)
                 {
-                    currentrow++;
-                    if (currentrow == count)
+                    currentColumn++;
+                    if (currentColumn == count)
                     {
                         // If we get to the last one then remove the ,
-                        cmdText = cmdText + ColName.ColumnName;
+                        cmdText = cmdText + column.ColumnName;
                     }
                     else
                     {
                         // Add the column name.
-                        cmdText = cmdText + ColName.ColumnName + ", ";
+                        cmdText = cmdText + column.ColumnName + ", ";
                     }
 
                 }
                 cmdText = cmdText + ") Values(";
 
                 // Retrieve the amount of indivdual columns and build up the text to add the csv lines into the database.
-                currentrow = 0;
-                foreach (DataColumn ColName in NewRow.Table.Columns)
+                currentColumn = 0;
+                foreach (DataColumn column in NewRow.Table.Columns)
                 {
-                    currentrow++;
-                    if (currentrow == count)
+                    currentColumn++;
+                    if (currentColumn == count)
                     {
                         // If we get to the last one then remove the ,
-                        cmdText = cmdText + "@" + ColName.ColumnName;
+                        cmdText = cmdText + "@" + column.ColumnName;
                     }
                     else
                     {
                         // Add the column name.
-                        cmdText = cmdText + "@" + ColName.ColumnName + ", ";
+                        cmdText = cmdText + "@" + column.ColumnName + ", ";
                     }
                 }
                 cmdText = cmdText + ")";
@@ -843,12 +843,12 @@ namespace HC06Support
                 // Execute the dml statement
                 cmd = new System.Data.SqlServerCe.SqlCeCommand(cmdText, con);
 
-                foreach (DataColumn ColName in NewRow.Table.Columns)
+                foreach (DataColumn column in NewRow.Table.Columns)
                 {
 
                     // Every column is written from the row, so the target table must contain all
                     // of the row's columns under the same names.
-                    cmd.Parameters.Add(new SqlCeParameter(ColName.ColumnName, NewRow[ColName.ColumnName]));
+                    cmd.Parameters.Add(new SqlCeParameter(column.ColumnName, NewRow[column.ColumnName]));
 
                 }
                 cmd.ExecuteNonQuery();
