@@ -678,13 +678,13 @@ namespace HC06Support
                 //checks whether the database has been corrupted somehow and fixes it if it has.
                 else
                 {
-                    using (SqlCeEngine er = new SqlCeEngine(SQLCETasks.CreateConnectionString(Path, "Dalvevio")))
+                    using (SqlCeEngine engine = new SqlCeEngine(SQLCETasks.CreateConnectionString(Path, "Dalvevio")))
                     {
                         // A file that fails verification is repaired in place, keeping corrupted rows
                         // where possible, before any fill is attempted.
-                        if (!(er.Verify()))
+                        if (!(engine.Verify()))
                         { 
-                            er.Repair(null, RepairOption.RecoverCorruptedRows); 
+                            engine.Repair(null, RepairOption.RecoverCorruptedRows); 
                         }
                     }
                 }
