@@ -189,7 +189,7 @@ public class DataViewConversions
             case DataViewConversions.SensorConversion.Unscaled:
                 break;
             case DataViewConversions.SensorConversion.Moisture:
-                for (int i = 0; i < Convert.ToInt32(MixLogToConvert.Rows.Count); i++)
+                for (int i = 0; i < MixLogToConvert.Rows.Count; i++)
                 {
                     // As in the unit conversion, a row that fails stays as logged.
                     try

@@ -413,7 +413,7 @@ namespace HC06Support
                 DataRow NewRow;
                 // When a row already exists, it is overwritten in place, and only a new row is
                 // added below. The table therefore never holds more than one row of defaults.
-                if ((int)DataSetToUpdate.Tables["SystemParameters"].Rows.Count < 1)
+                if (DataSetToUpdate.Tables["SystemParameters"].Rows.Count < 1)
                 {
                     NewRow = DataSetToUpdate.Tables["SystemParameters"].NewRow();
                 }
@@ -481,7 +481,7 @@ namespace HC06Support
                 NewRow["MaxMixLogs"] = 100;
                 // Rows.Add is skipped when row 0 was edited in place. Adding it again would throw,
                 // because the row already belongs to the table.
-                if ((int)DataSetToUpdate.Tables["SystemParameters"].Rows.Count < 1)
+                if (DataSetToUpdate.Tables["SystemParameters"].Rows.Count < 1)
                 {
                     DataSetToUpdate.Tables["SystemParameters"].Rows.Add(NewRow);
                 }
@@ -590,7 +590,7 @@ namespace HC06Support
                     FillDataSet("MixLog", "ID", DataSetToFill, Path, Password);
 
                     //Sets the new ID column to be Identity to avoid errors.
-                    DataSetToFill.Tables["MixLog"].Columns["ID"].AutoIncrementSeed = (long)DataSetToSqlCE.ReseedIdentityColumn("MixLog", Path, Password);
+                    DataSetToFill.Tables["MixLog"].Columns["ID"].AutoIncrementSeed = DataSetToSqlCE.ReseedIdentityColumn("MixLog", Path, Password);
                     DataSetToFill.Tables["MixLog"].Columns["ID"].AutoIncrement = true;
                 }
                 else
@@ -604,7 +604,7 @@ namespace HC06Support
                     FillDataSet("MixTrace", "ID", DataSetToFill, Path, Password);
 
                     //Sets the new ID column to be Identity to avoid errors.
-                    DataSetToFill.Tables["MixTrace"].Columns["ID"].AutoIncrementSeed = (long)DataSetToSqlCE.ReseedIdentityColumn("MixTrace", Path, Password);
+                    DataSetToFill.Tables["MixTrace"].Columns["ID"].AutoIncrementSeed = DataSetToSqlCE.ReseedIdentityColumn("MixTrace", Path, Password);
                     DataSetToFill.Tables["MixTrace"].Columns["ID"].AutoIncrement = true;
                 }
                 else
