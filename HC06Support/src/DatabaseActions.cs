@@ -1954,8 +1954,7 @@ namespace HC06Support
             {
                 System.Data.DataRow[] dr_mixtrace = DataSetToAddTo.Tables["MixTrace"].Select("MixLog_ID = " + MixLogID.ToString());
 
-                System.Data.DataTable MixTraceToView = new System.Data.DataTable();
-                MixTraceToView = DataSetToAddTo.Tables["MixTrace"].Clone();
+                System.Data.DataTable MixTraceToView = DataSetToAddTo.Tables["MixTrace"].Clone();
                 foreach (System.Data.DataRow dr in dr_mixtrace)
                 {
                     MixTraceToView.ImportRow(dr);
@@ -1976,8 +1975,7 @@ namespace HC06Support
                 // 10:00:00 and 10:01:30.
                 System.Data.DataRow[] dr_mixtrace = DataSetToAddTo.Tables["MixTrace"].Select("RecipeNumber = " + RecipeNo.ToString() + " AND BatchNumber = " + BatchNo.ToString() + " AND EntryTime > '" + FromTime.ToString() + "' AND EntryTime < '" + EndTime.ToString() + "'");
 
-                System.Data.DataTable MixTraceToView = new System.Data.DataTable();
-                MixTraceToView = DataSetToAddTo.Tables["MixTrace"].Clone();
+                System.Data.DataTable MixTraceToView = DataSetToAddTo.Tables["MixTrace"].Clone();
                 foreach (System.Data.DataRow dr in dr_mixtrace)
                 {
                     MixTraceToView.ImportRow(dr);
