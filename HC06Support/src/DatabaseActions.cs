@@ -2244,29 +2244,22 @@ namespace HC06Support
 
         public static void SaveDatabaseToRemoveableDrive(string FileName)
         {
-            try
+            foreach (DriveInfo d in DriveInfo.GetDrives())
             {
-                foreach (DriveInfo d in DriveInfo.GetDrives())
+                if (d.DriveType == DriveType.Removable )
                 {
-                    if (d.DriveType == DriveType.Removable )
+                    if (d.IsReady)
                     {
-                        if (d.IsReady)
+                        FileInfo file = new FileInfo(FileName);
+                        // The file is copied to the first ready removable drive with room for
+                        // it, overwriting any earlier copy. A failure reaches the caller.
+                        if (d.AvailableFreeSpace > file.Length)
                         {
-                            FileInfo file = new FileInfo(FileName);
-                            // The file is copied to the first ready removable drive with room for
-                            // it, overwriting any earlier copy. A failure reaches the caller.
-                            if (d.AvailableFreeSpace > file.Length)
-                            {
-                                File.Copy(FileName, d.RootDirectory.FullName + Path.GetFileName(FileName),true);
-                                break;
-                            }
+                            File.Copy(FileName, d.RootDirectory.FullName + Path.GetFileName(FileName),true);
+                            break;
                         }
                     }
                 }
-            }
-            catch
-            {
-                throw;
             }
         }
     }
