@@ -501,11 +501,11 @@ public partial class RecipeEditForm : Form
 
         try
         {
-            int test = 0;
+            int waterModeUsed = 0;
             // If no database form is open, or no mix log row matches the calibration ID, the null
             // is dereferenced. The catch below then reports that the data could not be retrieved.
-            dataBaseForm bob = (dataBaseForm)(Application.OpenForms.OfType<dataBaseForm>().FirstOrDefault());
-            var mixLog = bob.mixLogTableAdapter.GetData().FirstOrDefault(x => x.ID == (int)data["CalibrationMixID"]);
+            dataBaseForm databaseForm = Application.OpenForms.OfType<dataBaseForm>().FirstOrDefault();
+            var mixLog = databaseForm.mixLogTableAdapter.GetData().FirstOrDefault(x => x.ID == (int)data["CalibrationMixID"]);
             // These casts throw on a null database value, which also ends in the catch.
             int recnum = (int)mixLog["RecipeNumber"];
             int batchnum = (int)mixLog["BatchNumber"];
@@ -513,7 +513,7 @@ public partial class RecipeEditForm : Form
             string recipetype = (string)mixLog["RecipeMode"];
             double waterneeded = (double)mixLog["TotalWater"];
             double addError = (double)mixLog["AdditionError"];
-            DataTable[] TracesByID = DatabaseActions.CreateDualMixTraceByID(bob.hC06DatabaseDataSet, mixLog);
+            DataTable[] TracesByID = DatabaseActions.CreateDualMixTraceByID(databaseForm.hC06DatabaseDataSet, mixLog);
             // Sorting a DefaultView does not reorder the underlying table. ToTable copies the rows
             // in sorted order, and that copy replaces the array entry so the trace form receives
             // entries ordered by time.
@@ -537,20 +537,20 @@ public partial class RecipeEditForm : Form
 
                 // Water modes 0, 1 and 2 are passed on as is. Any other value leaves the mode at
                 // 0.
-                if (Convert.ToInt32(bob.hC06DatabaseDataSet.SystemParameters.Rows[0]["WaterMode"]) == 2)
+                if (Convert.ToInt32(databaseForm.hC06DatabaseDataSet.SystemParameters.Rows[0]["WaterMode"]) == 2)
                 {
-                    test = 2;
+                    waterModeUsed = 2;
                 }
-                else if (Convert.ToInt32(bob.hC06DatabaseDataSet.SystemParameters.Rows[0]["WaterMode"]) == 0)
+                else if (Convert.ToInt32(databaseForm.hC06DatabaseDataSet.SystemParameters.Rows[0]["WaterMode"]) == 0)
                 {
-                    test = 0;
+                    waterModeUsed = 0;
                 }
-                else if (Convert.ToInt32(bob.hC06DatabaseDataSet.SystemParameters.Rows[0]["WaterMode"]) == 1)
+                else if (Convert.ToInt32(databaseForm.hC06DatabaseDataSet.SystemParameters.Rows[0]["WaterMode"]) == 1)
                 {
-                    test = 1;
+                    waterModeUsed = 1;
                 }
-                Language languageUse = (Language)bob.hC06DatabaseDataSet.SystemParameters.Rows[0]["LanguageUsed"];
-                frmMixTrace mixtrace = new frmMixTrace(TracesByID, mixLog, Convert.ToDecimal(waterneeded), (decimal)addError, test, recipetype, (int)languageUse);
+                Language languageUse = (Language)databaseForm.hC06DatabaseDataSet.SystemParameters.Rows[0]["LanguageUsed"];
+                frmMixTrace mixtrace = new frmMixTrace(TracesByID, mixLog, Convert.ToDecimal(waterneeded), (decimal)addError, waterModeUsed, recipetype, (int)languageUse);
                 // The trace form is shown only while at most two forms are open. Otherwise it is
                 // created but never displayed.
                 if (Application.OpenForms.Count <= 2)
