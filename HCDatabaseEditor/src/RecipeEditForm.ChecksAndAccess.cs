@@ -519,12 +519,10 @@ public partial class RecipeEditForm : Form
             // entries ordered by time.
             var preMixTrace = TracesByID[0].DefaultView;
             preMixTrace.Sort = "EntryTime asc";
-            DataTable preMixTable = preMixTrace.ToTable();
-            TracesByID[0] = preMixTable;
+            TracesByID[0] = preMixTrace.ToTable();
             var mixTrace = TracesByID[1].DefaultView;
             mixTrace.Sort = "EntryTime asc";
-            DataTable mixTable = mixTrace.ToTable();
-            TracesByID[1] = mixTable;
+            TracesByID[1] = mixTrace.ToTable();
             // Both the pre-mix trace and the mix trace must have rows before the trace form is
             // built.
             if (TracesByID[0].Rows.Count == 0 || TracesByID[1].Rows.Count == 0)
