@@ -163,8 +163,8 @@ public partial class RecipeEditForm : Form
         {
             // Deviation limits depend only on the gain, floor(100 * gain). With gain 0.85 the
             // limit is 85. Offset changes therefore never touch the deviation fields.
-            double i = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
-            nudAutoTrackPrewetMixDev.Value = Convert.ToDecimal(i);
+            double maximum = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
+            nudAutoTrackPrewetMixDev.Value = Convert.ToDecimal(maximum);
 
         }
         bool minMaxCheck5 = americanUnits.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackInitialMixDeviation.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
@@ -199,23 +199,23 @@ public partial class RecipeEditForm : Form
         bool minMaxCheck5 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
         if (minMaxCheck5)
         {
-            double i = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
-            if (i < 0)
+            double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
+            if (maximum < 0)
             {
-                i = 0;
+                maximum = 0;
             }
-            nudPlusTolerance.Value = Convert.ToDecimal(i);
+            nudPlusTolerance.Value = Convert.ToDecimal(maximum);
 
         }
         bool minMaxCheck6 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
         if (minMaxCheck6)
         {
-            double i = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
-            if (i < 0)
+            double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
+            if (maximum < 0)
             {
-                i = 0;
+                maximum = 0;
             }
-            nudMinusTolerance.Value = Convert.ToDecimal(i);
+            nudMinusTolerance.Value = Convert.ToDecimal(maximum);
 
         }
     }
@@ -242,30 +242,30 @@ public partial class RecipeEditForm : Form
 
         if (minMaxCheck5)
         {
-            double i = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value));
-            nudAutoTrackWetMixDev.Value = Convert.ToDecimal(i);
+            double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value));
+            nudAutoTrackWetMixDev.Value = Convert.ToDecimal(maximum);
 
         }
         bool minMaxCheck6 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
         if (minMaxCheck6)
         {
-            double i = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
-            if (i < 0)
+            double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
+            if (maximum < 0)
             {
-                i = 0;
+                maximum = 0;
             }
-            nudPlusTolerance.Value = Convert.ToDecimal(i);
+            nudPlusTolerance.Value = Convert.ToDecimal(maximum);
 
         }
         bool minMaxCheck7 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
         if (minMaxCheck7)
         {
-            double i = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
-            if (i < 0)
+            double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
+            if (maximum < 0)
             {
-                i = 0;
+                maximum = 0;
             }
-            nudMinusTolerance.Value = Convert.ToDecimal(i);
+            nudMinusTolerance.Value = Convert.ToDecimal(maximum);
 
         }
     }
@@ -283,8 +283,8 @@ public partial class RecipeEditForm : Form
 
         if (minMaxCheck4)
         {
-            double i = Math.Floor(100 * Convert.ToDouble(nudMoistureGain1.Value));
-            nudAutoTrackDryMixDeviation.Value = Convert.ToDecimal(i);
+            double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain1.Value));
+            nudAutoTrackDryMixDeviation.Value = Convert.ToDecimal(maximum);
 
         }
     }
@@ -300,9 +300,9 @@ public partial class RecipeEditForm : Form
         bool minMaxCheck7 = americanUnits.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackPrewetMixDev.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
         if (minMaxCheck7)
         {
-            double i = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
-            MessageBox.Show(rmRecipeEdit.GetString("PreWetMixDeviation", HCDatabaseEditor.Properties.Settings.Default.Culture) + rmRecipeEdit.GetString("IsOutOfRange", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + rmRecipeEdit.GetString("MaximumValue", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + i.ToString());
-            nudAutoTrackPrewetMixDev.Value = Convert.ToDecimal(i);
+            double maximum = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
+            MessageBox.Show(rmRecipeEdit.GetString("PreWetMixDeviation", HCDatabaseEditor.Properties.Settings.Default.Culture) + rmRecipeEdit.GetString("IsOutOfRange", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + rmRecipeEdit.GetString("MaximumValue", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + maximum.ToString());
+            nudAutoTrackPrewetMixDev.Value = Convert.ToDecimal(maximum);
 
         }
 
@@ -319,9 +319,9 @@ public partial class RecipeEditForm : Form
         bool minMaxCheck6 = americanUnits.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackInitialMixDeviation.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
         if (minMaxCheck6)
         {
-            double i = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
-            MessageBox.Show(rmRecipeEdit.GetString("InitialMixDeviation", HCDatabaseEditor.Properties.Settings.Default.Culture) + rmRecipeEdit.GetString("IsOutOfRange", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + rmRecipeEdit.GetString("MaximumValue", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + i.ToString());
-            nudAutoTrackInitialMixDeviation.Value = Convert.ToDecimal(i);
+            double maximum = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
+            MessageBox.Show(rmRecipeEdit.GetString("InitialMixDeviation", HCDatabaseEditor.Properties.Settings.Default.Culture) + rmRecipeEdit.GetString("IsOutOfRange", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + rmRecipeEdit.GetString("MaximumValue", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + maximum.ToString());
+            nudAutoTrackInitialMixDeviation.Value = Convert.ToDecimal(maximum);
 
         }
     }
