@@ -55,10 +55,10 @@ public partial class RecipeEditForm : Form
     /// <param name="e"></param>
     private void nudPlusTolerance_Leave(object sender, EventArgs e)
     {
-        convertMoistureToUS americanUnits = new convertMoistureToUS();
+        convertMoistureToUS unscaledCheck = new convertMoistureToUS();
         // A true result from the check is treated as out of range, and the tolerance is then set
         // to the maximum.
-        bool minMaxCheck1 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool minMaxCheck1 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
         if (minMaxCheck1)
         {
             // The highest allowed scaled value is floor(100 * gain + offset). With gain 1.5 and
@@ -84,8 +84,8 @@ public partial class RecipeEditForm : Form
     /// <param name="e"></param>
     private void nudMinusTolerance_Leave(object sender, EventArgs e)
     {
-        convertMoistureToUS americanUnits = new convertMoistureToUS();
-        bool minMaxCheck2 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        convertMoistureToUS unscaledCheck = new convertMoistureToUS();
+        bool minMaxCheck2 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
         if (minMaxCheck2)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
@@ -126,11 +126,11 @@ public partial class RecipeEditForm : Form
     private void nudPrewetMoistureOffset_Leave(object sender, EventArgs e)
     {
 
-        convertMoistureToUS americanUnits = new convertMoistureToUS();
+        convertMoistureToUS unscaledCheck = new convertMoistureToUS();
         // Only the prewet target depends on the offset, so an offset change clamps just that
         // field, without a message. Unlike the tolerances, a target is not raised to 0 when the
         // limit is negative.
-        bool minMaxCheck4 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
+        bool minMaxCheck4 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
         if (minMaxCheck4)
         {
             double prewetmoistureTarget = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value) + Convert.ToDouble(nudPrewetMoistureOffset.Value));
@@ -147,18 +147,18 @@ public partial class RecipeEditForm : Form
     private void nudPrewetMoistureGain_Leave(object sender, EventArgs e)
     {
 
-        convertMoistureToUS americanUnits = new convertMoistureToUS();
+        convertMoistureToUS unscaledCheck = new convertMoistureToUS();
         // Changing the prewet gain moves the range for the prewet target and for both prewet
         // deviations. All three are clamped here without a message, so they stay in range even if
         // the user never visits them.
-        bool minMaxCheck4 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
+        bool minMaxCheck4 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
         if (minMaxCheck4)
         {
             double prewetmoistureTarget = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value) + Convert.ToDouble(nudPrewetMoistureOffset.Value));
             nudPrewetMoistureTArget.Value = Convert.ToDecimal(prewetmoistureTarget);
 
         }
-        bool minMaxCheck7 = americanUnits.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackPrewetMixDev.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
+        bool minMaxCheck7 = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackPrewetMixDev.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
         if (minMaxCheck7)
         {
             // Deviation limits depend only on the gain, floor(100 * gain). With gain 0.85 the
@@ -167,7 +167,7 @@ public partial class RecipeEditForm : Form
             nudAutoTrackPrewetMixDev.Value = Convert.ToDecimal(maximum);
 
         }
-        bool minMaxCheck5 = americanUnits.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackInitialMixDeviation.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
+        bool minMaxCheck5 = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackInitialMixDeviation.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
         if (minMaxCheck5)
         {
             double initialmixdeviation = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
@@ -185,18 +185,18 @@ public partial class RecipeEditForm : Form
     /// <param name="e"></param>
     private void nudMoistureOffset2_Leave(object sender, EventArgs e)
     {
-        convertMoistureToUS americanUnits = new convertMoistureToUS();
+        convertMoistureToUS unscaledCheck = new convertMoistureToUS();
         // An offset change moves the upper limit of the main target and both tolerances. Each is
         // checked on its own and clamped without a message. Only the tolerances are kept at 0 or
         // above.
-        bool minMaxCheck4 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool minMaxCheck4 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
         if (minMaxCheck4)
         {
             double moistureTarget = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
             nudMoistureTarget.Value = Convert.ToDecimal(moistureTarget);
 
         }
-        bool minMaxCheck5 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool minMaxCheck5 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
         if (minMaxCheck5)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
@@ -207,7 +207,7 @@ public partial class RecipeEditForm : Form
             nudPlusTolerance.Value = Convert.ToDecimal(maximum);
 
         }
-        bool minMaxCheck6 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool minMaxCheck6 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
         if (minMaxCheck6)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
@@ -229,8 +229,8 @@ public partial class RecipeEditForm : Form
     {
         // A gain change moves every limit based on the main gain: the target, the wet mix
         // deviation and both tolerances. Each is clamped without a message.
-        convertMoistureToUS americanUnits = new convertMoistureToUS();
-        bool minMaxCheck4 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        convertMoistureToUS unscaledCheck = new convertMoistureToUS();
+        bool minMaxCheck4 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
         if (minMaxCheck4)
         {
             double moistureTarget = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
@@ -238,7 +238,7 @@ public partial class RecipeEditForm : Form
 
         }
 
-        bool minMaxCheck5 = americanUnits.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackWetMixDev.Value), Convert.ToDecimal(nudMoistureGain2.Value));
+        bool minMaxCheck5 = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackWetMixDev.Value), Convert.ToDecimal(nudMoistureGain2.Value));
 
         if (minMaxCheck5)
         {
@@ -246,7 +246,7 @@ public partial class RecipeEditForm : Form
             nudAutoTrackWetMixDev.Value = Convert.ToDecimal(maximum);
 
         }
-        bool minMaxCheck6 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool minMaxCheck6 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
         if (minMaxCheck6)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
@@ -257,7 +257,7 @@ public partial class RecipeEditForm : Form
             nudPlusTolerance.Value = Convert.ToDecimal(maximum);
 
         }
-        bool minMaxCheck7 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool minMaxCheck7 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
         if (minMaxCheck7)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
@@ -277,9 +277,9 @@ public partial class RecipeEditForm : Form
     /// <param name="e"></param>
     private void nudMoistureGain1_Leave(object sender, EventArgs e)
     {
-        convertMoistureToUS americanUnits = new convertMoistureToUS();
+        convertMoistureToUS unscaledCheck = new convertMoistureToUS();
         // The dry mix deviation is the only field whose limit comes from this first gain.
-        bool minMaxCheck4 = americanUnits.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackDryMixDeviation.Value), Convert.ToDecimal(nudMoistureGain1.Value));
+        bool minMaxCheck4 = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackDryMixDeviation.Value), Convert.ToDecimal(nudMoistureGain1.Value));
 
         if (minMaxCheck4)
         {
@@ -296,8 +296,8 @@ public partial class RecipeEditForm : Form
     /// <param name="e"></param>
     private void nudAutoTrackPrewetMixDev_Leave(object sender, EventArgs e)
     {
-        convertMoistureToUS americanUnits = new convertMoistureToUS();
-        bool minMaxCheck7 = americanUnits.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackPrewetMixDev.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
+        convertMoistureToUS unscaledCheck = new convertMoistureToUS();
+        bool minMaxCheck7 = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackPrewetMixDev.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
         if (minMaxCheck7)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
@@ -315,8 +315,8 @@ public partial class RecipeEditForm : Form
     /// <param name="e"></param>
     private void nudAutoTrackInitialMixDeviation_Leave(object sender, EventArgs e)
     {
-        convertMoistureToUS americanUnits = new convertMoistureToUS();
-        bool minMaxCheck6 = americanUnits.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackInitialMixDeviation.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
+        convertMoistureToUS unscaledCheck = new convertMoistureToUS();
+        bool minMaxCheck6 = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackInitialMixDeviation.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
         if (minMaxCheck6)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
@@ -333,8 +333,8 @@ public partial class RecipeEditForm : Form
     /// <param name="e"></param>
     private void nudPrewetMoistureTArget_Leave(object sender, EventArgs e)
     {
-        convertMoistureToUS americanUnits = new convertMoistureToUS();
-        bool minMaxCheck1 = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
+        convertMoistureToUS unscaledCheck = new convertMoistureToUS();
+        bool minMaxCheck1 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
         if (minMaxCheck1)
         {
             double prewetmoistureTarget = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value) + Convert.ToDouble(nudPrewetMoistureOffset.Value));
@@ -351,8 +351,8 @@ public partial class RecipeEditForm : Form
     /// <param name="e"></param>
     private void nudMoistureTarget_Leave(object sender, EventArgs e)
     {
-        convertMoistureToUS americanUnits = new convertMoistureToUS();
-        bool minMaxCheck = americanUnits.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        convertMoistureToUS unscaledCheck = new convertMoistureToUS();
+        bool minMaxCheck = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
         if (minMaxCheck)
         {
             double moisturetarget = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
