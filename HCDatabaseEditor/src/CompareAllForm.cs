@@ -181,30 +181,30 @@ namespace HCDatabaseEditor
                 }
             }
 
-            // Stacks the trace checkboxes 5 px apart below the calibration box. xPos holds the
-            // running bottom edge and yPos the left edge. procCount starts at 1, so 24 boxes fit
-            // below the calibration box before the 25th starts a new column at its top, 5 px to
-            // the right of the column before.
+            // Stacks the trace checkboxes 5 px apart below the calibration box. lastBottom holds
+            // the running bottom edge and columnLeft the left edge. procCount starts at 1, so 24
+            // boxes fit below the calibration box before the 25th starts a new column at its top,
+            // 5 px to the right of the column before.
             Control calCtrl = Controls.Find("CalibrationMix",true)[0];
-            var xPos = calCtrl.Bottom;
+            var lastBottom = calCtrl.Bottom;
             int procCount = 1;
-            var yPos = calCtrl.Left;
+            var columnLeft = calCtrl.Left;
             foreach (var ctrl in Controls.OfType<CheckBox>())
             {
                 if (ctrl.Name != "cbSelectAll")
                 { 
                     if (ctrl.Name != "CalibrationMix") 
                     { 
-                        ctrl.Top = xPos + 5;
-                        ctrl.Left = yPos;
-                        xPos = ctrl.Bottom;
+                        ctrl.Top = lastBottom + 5;
+                        ctrl.Left = columnLeft;
+                        lastBottom = ctrl.Bottom;
                     }
                     if ((procCount >= 25) & ctrl.Name != "CalibrationMix") 
                     { 
                         ctrl.Top = calCtrl.Top;
-                        ctrl.Left = yPos + calCtrl.Width + 5;
-                        yPos = ctrl.Left;
-                        xPos = ctrl.Bottom;
+                        ctrl.Left = columnLeft + calCtrl.Width + 5;
+                        columnLeft = ctrl.Left;
+                        lastBottom = ctrl.Bottom;
                         procCount = 0;
                     }
                     procCount++;
