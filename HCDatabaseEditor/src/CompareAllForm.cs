@@ -116,8 +116,8 @@ namespace HCDatabaseEditor
             compareGraph.ChartAreas[0].AxisY.Title = "Unscaled";
             compareGraph.ChartAreas[0].AxisY.TitleFont = new Font("Sans Serif", 12, FontStyle.Bold);
             compareGraph.Titles.Add("Calibrated MixTraces");
-            Title titleX = compareGraph.Titles[0];
-            titleX.Font = new Font("Sans Serif", 16, FontStyle.Bold);
+            Title title = compareGraph.Titles[0];
+            title.Font = new Font("Sans Serif", 16, FontStyle.Bold);
             compareGraph.ChartAreas[0].AxisY.Interval = 5;
 
             // get the N most recent mixtraces(excluding the latest calibration mix)
@@ -283,7 +283,7 @@ namespace HCDatabaseEditor
         /// Gradient across the whole client area. ResizeEnd calls Refresh so it is redrawn at the
         /// new size.
         /// </summary>
-        private void frmMixTrace_Paint(object sender, PaintEventArgs e)
+        private void CompareAllForm_Paint(object sender, PaintEventArgs e)
         {
             // draw the background
             using LinearGradientBrush brush = new(ClientRectangle, Color.CornflowerBlue, Color.LightGoldenrodYellow, 45, true);
@@ -658,7 +658,7 @@ namespace HCDatabaseEditor
             Text = "Compare Calibrated MixTraces";
             Load += new EventHandler(CompareAllForm_Load);
             ResizeEnd += new EventHandler(CompareAllForm_ResizeEnd);
-            Paint += new PaintEventHandler(frmMixTrace_Paint);
+            Paint += new PaintEventHandler(CompareAllForm_Paint);
             Layout += new LayoutEventHandler(CompareAllForm_Layout);
             ((ISupportInitialize)compareGraph).EndInit();
             ((ISupportInitialize)nudYAxisInterval).EndInit();
