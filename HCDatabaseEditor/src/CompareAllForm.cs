@@ -211,7 +211,7 @@ namespace HCDatabaseEditor
                 }
             }
 
-            var chartArea = ((Chart)compareGraph).ChartAreas[0];
+            var chartArea = compareGraph.ChartAreas[0];
 
             // set the ChartArea to full scale
             chartArea.AxisX.Maximum = double.NaN;
