@@ -29,13 +29,13 @@ namespace HCDatabaseEditor
         static readonly object databaseLock = new object();
 
         /// <summary>
-        /// connectionString is used as a plain file path to the source .sdf file, not as a
+        /// databasePath is a plain file path to the source .sdf file, not a
         /// connection string. orignalDataSet must hold a "MixLog" table whose rows carry every
         /// column read below. If that table is missing, the Rows lookup fails with a
         /// NullReferenceException. If the table has no rows, the result is a copy with an empty
         /// pre-2.9.0 MixLog table.
         /// </summary>
-        public static void createLegacyDataBasePre2_9_0(string connectionString, DataSet orignalDataSet)
+        public static void createLegacyDataBasePre2_9_0(string databasePath, DataSet orignalDataSet)
         {
             // The lock is held for the whole copy, drop, create and insert sequence and is
             // released even when an exception leaves the method.
@@ -47,11 +47,11 @@ namespace HCDatabaseEditor
                 try
                 {
                     // get location and filename
-                    string newLocation = Path.GetDirectoryName(connectionString);
+                    string newLocation = Path.GetDirectoryName(databasePath);
                     // The new name is built from the source name without its extension. For
                     // example, C:\Logs\Mixes.sdf becomes C:\Logs\Mixes_Legacy.sdf. The result
                     // always ends in .sdf, whatever extension the source file has.
-                    string newFileName = Path.GetFileNameWithoutExtension(connectionString);
+                    string newFileName = Path.GetFileNameWithoutExtension(databasePath);
 
                     // add legacy to file name
                     newFileName = Path.Combine(newLocation, newFileName + "_Legacy");
@@ -60,7 +60,7 @@ namespace HCDatabaseEditor
                     string newFilePath = String.Format("{0}{1}", newFileName, ".sdf");
 
                     // copy file to new location
-                    File.Copy(connectionString, newFilePath, true);
+                    File.Copy(databasePath, newFilePath, true);
 
                     // Create new table with older columns
                     using (SqlCeConnection oldSqlCe = new SqlCeConnection(SQLCETasks.CreateConnectionString(newFilePath, "Dalvevio")))
