@@ -13,12 +13,12 @@ namespace HCDatabaseEditor
         public FileTypeSelectorForm()
         {
             InitializeComponent();
-            string cultureToUse;
-            cultureToUse = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            string decimalSeparator;
+            decimalSeparator = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             // Comma output is blocked when the operating system culture uses a comma as decimal
             // separator, since numbers would then split across fields. This checks CurrentCulture,
             // not the culture setting used for the labels.
-            if (cultureToUse == ",")
+            if (decimalSeparator == ",")
             {
                 rbCSV.Enabled = false;
             }
