@@ -78,9 +78,8 @@ namespace HCDatabaseEditor
             // The gradient fills the whole client area on every paint. The chart and its area are
             // transparent, so it shows behind the plot.
             using LinearGradientBrush myBrush = new(this.ClientRectangle, Color.CornflowerBlue, Color.LightGoldenrodYellow, 45, true);
-            Graphics gr = e.Graphics;
 
-            gr.FillRectangle(myBrush, this.ClientRectangle);
+            e.Graphics.FillRectangle(myBrush, this.ClientRectangle);
         }
 
         private void graphCompareForm_Load(object sender, EventArgs e)
