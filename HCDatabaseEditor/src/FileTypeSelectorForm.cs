@@ -42,11 +42,11 @@ namespace HCDatabaseEditor
         {
             // Result codes are 0 for text, 1 for CSV and 2 for TSV.
             if (rbText.Checked)
-                SaveMixLogFile = 0;
+                SaveMixLogFile = (int)EnumsChart.FileType.Text;
             if (rbCSV.Checked)
-                SaveMixLogFile = 1;
+                SaveMixLogFile = (int)EnumsChart.FileType.CSV;
             if (rbTSV.Checked)
-                SaveMixLogFile = 2;
+                SaveMixLogFile = (int)EnumsChart.FileType.TSV;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
