@@ -80,13 +80,13 @@ namespace HCDatabaseEditor
             // Values other than 0, 1 and 2 leave the Y title unset.
             switch (SelectedWaterMode)
             {
-                case 0: // Liters or Gallons
+                case (int)WaterMode.Metered: // Liters or Gallons
                     thisArea.AxisY.Title = rmWaterAddition.GetString("WaterAddedLitre", HCDatabaseEditor.Properties.Settings.Default.Culture); // Set X & Y axis labels
                     break;
-                case 2: // Kg
+                case (int)WaterMode.Weighed: // Kg
                     thisArea.AxisY.Title = rmWaterAddition.GetString("WaterAddedKG", HCDatabaseEditor.Properties.Settings.Default.Culture); // Set X & Y axis labels
                     break;
-                case 1: // Timed
+                case (int)WaterMode.Timed: // Timed
                     thisArea.AxisY.Title = rmWaterAddition.GetString("WaterAddedTimed", HCDatabaseEditor.Properties.Settings.Default.Culture); // Set X & Y axis labels
                     break;
             }
@@ -173,7 +173,7 @@ namespace HCDatabaseEditor
                     // Toon tooltip met waarden
                     switch (SelectedWaterMode)
                     {
-                        case 0:
+                        case (int)WaterMode.Metered:
                             // Language 1 only swaps the unit word in the tooltip. The number is
                             // the plotted value as it is, and the axis title keeps the key chosen
                             // in the constructor.
@@ -192,7 +192,7 @@ namespace HCDatabaseEditor
                                     + "  " + rmWaterAddition.GetString(SeriesName.ToString(), HCDatabaseEditor.Properties.Settings.Default.Culture), chWaterAddition, e.Location.X, e.Location.Y - 15);
                             }
                             break;
-                        case 2:
+                        case (int)WaterMode.Weighed:
                             if (language == 1) // if english, use lb
                             {
                                 tooltip.Show(rmWaterAddition.GetString("WaterAddedLB", HCDatabaseEditor.Properties.Settings.Default.Culture) + "=" + Math.Round(yValue, 1).ToString()
@@ -204,7 +204,7 @@ namespace HCDatabaseEditor
                                     + "  " + rmWaterAddition.GetString(SeriesName.ToString(), HCDatabaseEditor.Properties.Settings.Default.Culture), chWaterAddition, e.Location.X, e.Location.Y - 15);
                             }
                             break;
-                        case 1:
+                        case (int)WaterMode.Timed:
                             tooltip.Show(rmWaterAddition.GetString("WaterAddedseconds", HCDatabaseEditor.Properties.Settings.Default.Culture) + "=" + Math.Round(yValue, 1).ToString()
                                 + "  " + rmWaterAddition.GetString(SeriesName.ToString(), HCDatabaseEditor.Properties.Settings.Default.Culture), chWaterAddition, e.Location.X, e.Location.Y - 15);
                             break;
