@@ -535,17 +535,17 @@ public partial class RecipeEditForm : Form
 
                 // Water modes 0, 1 and 2 are passed on as is. Any other value leaves the mode at
                 // 0.
-                if (Convert.ToInt32(databaseForm.hC06DatabaseDataSet.SystemParameters.Rows[0]["WaterMode"]) == 2)
+                if (Convert.ToInt32(databaseForm.hC06DatabaseDataSet.SystemParameters.Rows[0]["WaterMode"]) == (int)WaterModeType.Weighed)
                 {
-                    waterModeUsed = 2;
+                    waterModeUsed = (int)WaterModeType.Weighed;
                 }
-                else if (Convert.ToInt32(databaseForm.hC06DatabaseDataSet.SystemParameters.Rows[0]["WaterMode"]) == 0)
+                else if (Convert.ToInt32(databaseForm.hC06DatabaseDataSet.SystemParameters.Rows[0]["WaterMode"]) == (int)WaterModeType.Metered)
                 {
-                    waterModeUsed = 0;
+                    waterModeUsed = (int)WaterModeType.Metered;
                 }
-                else if (Convert.ToInt32(databaseForm.hC06DatabaseDataSet.SystemParameters.Rows[0]["WaterMode"]) == 1)
+                else if (Convert.ToInt32(databaseForm.hC06DatabaseDataSet.SystemParameters.Rows[0]["WaterMode"]) == (int)WaterModeType.Timed)
                 {
-                    waterModeUsed = 1;
+                    waterModeUsed = (int)WaterModeType.Timed;
                 }
                 Language languageUse = (Language)databaseForm.hC06DatabaseDataSet.SystemParameters.Rows[0]["LanguageUsed"];
                 frmMixTrace mixtrace = new frmMixTrace(TracesByID, mixLog, Convert.ToDecimal(waterneeded), (decimal)addError, waterModeUsed, recipetype, (int)languageUse);
