@@ -68,7 +68,7 @@ namespace HCDatabaseEditor
             lbDeviationXValues.Text = "X Value (s)";
             cbSelectAll.Text = "Select All";
             DataTable calibrationMixDataTable;
-            DataTable mixDataTableList;
+            DataTable sortedMixLog;
             DateTime lastCalMixDate = (DateTime)lastCalMix["EntryTime"];
             DataTable mixTraceDataTable;
 
@@ -125,12 +125,12 @@ namespace HCDatabaseEditor
             DataView mixDataView = mixDataTable.DefaultView;
             // Newest first, so the first displayLimit rows that match are the most recent mixes.
             mixDataView.Sort = "EntryTime desc";
-            mixDataTableList = mixDataView.ToTable();
+            sortedMixLog = mixDataView.ToTable();
             
             // select the last N mixes and plot them
             int count = 0;
             
-            foreach (DataRow mixRow in mixDataTableList.Rows)
+            foreach (DataRow mixRow in sortedMixLog.Rows)
             {
                 // The strict > leaves out the calibration mix itself. A mix is skipped only when
                 // both control methods are Preset. With displayLimit 0 nothing is plotted.
@@ -266,15 +266,15 @@ namespace HCDatabaseEditor
         /// </summary>
         private void checkbox_CheckedChanged(object sender, EventArgs e)
         {
-            CheckBox tempBox = (CheckBox)sender;
-            string tempName = tempBox.Name;
-            if (tempBox.Checked)
+            CheckBox checkBox = (CheckBox)sender;
+            string seriesName = checkBox.Name;
+            if (checkBox.Checked)
             {
-                compareGraph.Series[tempName].Enabled = true;
+                compareGraph.Series[seriesName].Enabled = true;
             }
             else
             {
-                compareGraph.Series[tempName].Enabled= false;
+                compareGraph.Series[seriesName].Enabled= false;
                 cbSelectAll.Checked = false;
             }
         }
