@@ -42,64 +42,64 @@ namespace HCDatabaseEditor
             // control method tab label
 
             lbMixControl.Text = rmRecipeEdit.GetString("MixControl", Properties.Settings.Default.Culture);
-            lbControlMethod.Text = rmRecipeEditUsingForm1.GetString("ControlMethod", Properties.Settings.Default.Culture); ;
-            lbMoistureTarget.Text = rmRecipeEditUsingForm1.GetString("MoistureTarget", Properties.Settings.Default.Culture);
-            lbPlusTolerance.Text = rmRecipeEditUsingForm1.GetString("PlusTolerance", Properties.Settings.Default.Culture);
-            lbPrewetControlMethod.Text = rmRecipeEditUsingForm1.GetString("PrewetControlMethod", Properties.Settings.Default.Culture);
-            lbPrewetMoistureTarget.Text = rmRecipeEditUsingForm1.GetString("PrewetMoistureTarget", Properties.Settings.Default.Culture);
-            lbMinusTolerance.Text = rmRecipeEditUsingForm1.GetString("MinusTolerance", Properties.Settings.Default.Culture);
+            lbControlMethod.Text = rmMixLogHeaders.GetString("ControlMethod", Properties.Settings.Default.Culture); ;
+            lbMoistureTarget.Text = rmMixLogHeaders.GetString("MoistureTarget", Properties.Settings.Default.Culture);
+            lbPlusTolerance.Text = rmMixLogHeaders.GetString("PlusTolerance", Properties.Settings.Default.Culture);
+            lbPrewetControlMethod.Text = rmMixLogHeaders.GetString("PrewetControlMethod", Properties.Settings.Default.Culture);
+            lbPrewetMoistureTarget.Text = rmMixLogHeaders.GetString("PrewetMoistureTarget", Properties.Settings.Default.Culture);
+            lbMinusTolerance.Text = rmMixLogHeaders.GetString("MinusTolerance", Properties.Settings.Default.Culture);
             lbWaterAddition.Text = rmRecipeEdit.GetString("WaterAddition", Properties.Settings.Default.Culture);
 
 
             lbAutoModeSettings.Text = rmRecipeEdit.GetString("AutoModeSettings", Properties.Settings.Default.Culture);
-            lbProportionalGain.Text = rmRecipeEditUsingForm1.GetString("ProportionalGain", Properties.Settings.Default.Culture);
-            lbIntegralGain.Text = rmRecipeEditUsingForm1.GetString("IntegralGain", Properties.Settings.Default.Culture);
-            lbDervivativeGain.Text = rmRecipeEditUsingForm1.GetString("DerivativeGain", Properties.Settings.Default.Culture);
+            lbProportionalGain.Text = rmMixLogHeaders.GetString("ProportionalGain", Properties.Settings.Default.Culture);
+            lbIntegralGain.Text = rmMixLogHeaders.GetString("IntegralGain", Properties.Settings.Default.Culture);
+            lbDervivativeGain.Text = rmMixLogHeaders.GetString("DerivativeGain", Properties.Settings.Default.Culture);
 
             lbAdmixsettings.Text = rmRecipeEdit.GetString("AdmixSettings", Properties.Settings.Default.Culture);
-            lbAdmixEnable.Text = rmRecipeEditUsingForm1.GetString("AdmixEnablePercentage", Properties.Settings.Default.Culture);
-            lbAdmixAmount.Text = rmRecipeEditUsingForm1.GetString("AdmixAmount", Properties.Settings.Default.Culture);
+            lbAdmixEnable.Text = rmMixLogHeaders.GetString("AdmixEnablePercentage", Properties.Settings.Default.Culture);
+            lbAdmixAmount.Text = rmMixLogHeaders.GetString("AdmixAmount", Properties.Settings.Default.Culture);
 
             lbMaterialAddition.Text = rmRecipeEdit.GetString("MaterialAddition", Properties.Settings.Default.Culture);
-            lbDryWeight.Text = rmRecipeEditUsingForm1.GetString("DryWeight", Properties.Settings.Default.Culture);
-            lbCementWeight.Text = rmRecipeEditUsingForm1.GetString("CementWeight", Properties.Settings.Default.Culture);
-            lbCementTimout.Text = rmRecipeEditUsingForm1.GetString("CementTimeout", Properties.Settings.Default.Culture);
+            lbDryWeight.Text = rmMixLogHeaders.GetString("DryWeight", Properties.Settings.Default.Culture);
+            lbCementWeight.Text = rmMixLogHeaders.GetString("CementWeight", Properties.Settings.Default.Culture);
+            lbCementTimout.Text = rmMixLogHeaders.GetString("CementTimeout", Properties.Settings.Default.Culture);
 
-            lbInitialMixTime.Text = rmRecipeEditUsingForm1.GetString("InitialMixTime", Properties.Settings.Default.Culture);
-            lbPrewetMixTime.Text = rmRecipeEditUsingForm1.GetString("PrewetMixTime", Properties.Settings.Default.Culture);
-            lbDryMixTime.Text = rmRecipeEditUsingForm1.GetString("DryMixTime", Properties.Settings.Default.Culture);
-            lbWetMixTime.Text = rmRecipeEditUsingForm1.GetString("WetMixTime", Properties.Settings.Default.Culture);
+            lbInitialMixTime.Text = rmMixLogHeaders.GetString("InitialMixTime", Properties.Settings.Default.Culture);
+            lbPrewetMixTime.Text = rmMixLogHeaders.GetString("PrewetMixTime", Properties.Settings.Default.Culture);
+            lbDryMixTime.Text = rmMixLogHeaders.GetString("DryMixTime", Properties.Settings.Default.Culture);
+            lbWetMixTime.Text = rmMixLogHeaders.GetString("WetMixTime", Properties.Settings.Default.Culture);
 
             //calculation mode settings
 
             lbCalculationModeSettings.Text = rmRecipeEdit.GetString("CalculationModeSettings", Properties.Settings.Default.Culture);
-            lbPrewetMoistureOffset.Text = rmRecipeEditUsingForm1.GetString("PrewetMoistureOffset", Properties.Settings.Default.Culture);
-            lbPrewetMoistureGain.Text = rmRecipeEditUsingForm1.GetString("PrewetMoistureGain", Properties.Settings.Default.Culture);
-            lbMoistureOffset1.Text = rmRecipeEditUsingForm1.GetString("MoistureOffset1", Properties.Settings.Default.Culture);
-            lbMoistureGain1.Text = rmRecipeEditUsingForm1.GetString("MoistureGain1", Properties.Settings.Default.Culture);
-            lbMoistureOffset2.Text = rmRecipeEditUsingForm1.GetString("MoistureOffset2", Properties.Settings.Default.Culture);
-            lbMoistureGain2.Text = rmRecipeEditUsingForm1.GetString("MoistureGain2", Properties.Settings.Default.Culture);
-            chUsePrewetWaterForMainWater.Text = rmRecipeEditUsingForm1.GetString("UsePrewetValueForCalc", Properties.Settings.Default.Culture);
+            lbPrewetMoistureOffset.Text = rmMixLogHeaders.GetString("PrewetMoistureOffset", Properties.Settings.Default.Culture);
+            lbPrewetMoistureGain.Text = rmMixLogHeaders.GetString("PrewetMoistureGain", Properties.Settings.Default.Culture);
+            lbMoistureOffset1.Text = rmMixLogHeaders.GetString("MoistureOffset1", Properties.Settings.Default.Culture);
+            lbMoistureGain1.Text = rmMixLogHeaders.GetString("MoistureGain1", Properties.Settings.Default.Culture);
+            lbMoistureOffset2.Text = rmMixLogHeaders.GetString("MoistureOffset2", Properties.Settings.Default.Culture);
+            lbMoistureGain2.Text = rmMixLogHeaders.GetString("MoistureGain2", Properties.Settings.Default.Culture);
+            chUsePrewetWaterForMainWater.Text = rmMixLogHeaders.GetString("UsePrewetValueForCalc", Properties.Settings.Default.Culture);
 
             lbTemperatureCorrection.Text = rmRecipeEdit.GetString("TemperatureCorrectionSettings", Properties.Settings.Default.Culture);
-            lbTemperatureSetPoint.Text = rmRecipeEditUsingForm1.GetString("TemperatureSetPoint", Properties.Settings.Default.Culture);
-            lbTemperatureCoefficient.Text = rmRecipeEditUsingForm1.GetString("TemperatureCoefficient", Properties.Settings.Default.Culture);
+            lbTemperatureSetPoint.Text = rmMixLogHeaders.GetString("TemperatureSetPoint", Properties.Settings.Default.Culture);
+            lbTemperatureCoefficient.Text = rmMixLogHeaders.GetString("TemperatureCoefficient", Properties.Settings.Default.Culture);
 
             lbAutoTrackSettings.Text = rmRecipeEdit.GetString("AutoTrackSettings", Properties.Settings.Default.Culture);
-            chInitialMixEnabled.Text = rmRecipeEditUsingForm1.GetString("ATInitialEnable", Properties.Settings.Default.Culture);
-            chDryMixEnabled.Text = rmRecipeEditUsingForm1.GetString("ATDryEnable", Properties.Settings.Default.Culture);
-            chPrewetEnabled.Text = rmRecipeEditUsingForm1.GetString("ATPrewetEnable", Properties.Settings.Default.Culture);
-            chWetMixEnabled.Text = rmRecipeEditUsingForm1.GetString("ATWetEnable", Properties.Settings.Default.Culture);
-            chLocalAutoTrackControl.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackEnable", Properties.Settings.Default.Culture);
-            LbAutoTrackInitialMixTime.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackInitialMixTime", Properties.Settings.Default.Culture);
-            lbAutoTrackInitialMixDeviation.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackInitialMixDev", Properties.Settings.Default.Culture);
-            lbAutoTrackPrewetMixTime.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackPrewetMixTime", Properties.Settings.Default.Culture);
-            lbAutoTrackPrewetMixDeviation.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackPrewetMixDev", Properties.Settings.Default.Culture);
-            lbAutoTrackDryMixTime.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackDryMixTime", Properties.Settings.Default.Culture);
-            lbAutoTrackDryMixDeviation.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackDryMixDev", Properties.Settings.Default.Culture);
-            lbAutoTrackWetMixTime.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackWetMixTime", Properties.Settings.Default.Culture);
-            lbAutoTrackWetMixDeviation.Text = rmRecipeEditUsingForm1.GetString("LocalAutoTrackWetMixDev", Properties.Settings.Default.Culture);
-            btnResetCal.Text = rmRecipeEditUsingForm1.GetString("ResetCal", Properties.Settings.Default.Culture);
+            chInitialMixEnabled.Text = rmMixLogHeaders.GetString("ATInitialEnable", Properties.Settings.Default.Culture);
+            chDryMixEnabled.Text = rmMixLogHeaders.GetString("ATDryEnable", Properties.Settings.Default.Culture);
+            chPrewetEnabled.Text = rmMixLogHeaders.GetString("ATPrewetEnable", Properties.Settings.Default.Culture);
+            chWetMixEnabled.Text = rmMixLogHeaders.GetString("ATWetEnable", Properties.Settings.Default.Culture);
+            chLocalAutoTrackControl.Text = rmMixLogHeaders.GetString("LocalAutoTrackEnable", Properties.Settings.Default.Culture);
+            LbAutoTrackInitialMixTime.Text = rmMixLogHeaders.GetString("LocalAutoTrackInitialMixTime", Properties.Settings.Default.Culture);
+            lbAutoTrackInitialMixDeviation.Text = rmMixLogHeaders.GetString("LocalAutoTrackInitialMixDev", Properties.Settings.Default.Culture);
+            lbAutoTrackPrewetMixTime.Text = rmMixLogHeaders.GetString("LocalAutoTrackPrewetMixTime", Properties.Settings.Default.Culture);
+            lbAutoTrackPrewetMixDeviation.Text = rmMixLogHeaders.GetString("LocalAutoTrackPrewetMixDev", Properties.Settings.Default.Culture);
+            lbAutoTrackDryMixTime.Text = rmMixLogHeaders.GetString("LocalAutoTrackDryMixTime", Properties.Settings.Default.Culture);
+            lbAutoTrackDryMixDeviation.Text = rmMixLogHeaders.GetString("LocalAutoTrackDryMixDev", Properties.Settings.Default.Culture);
+            lbAutoTrackWetMixTime.Text = rmMixLogHeaders.GetString("LocalAutoTrackWetMixTime", Properties.Settings.Default.Culture);
+            lbAutoTrackWetMixDeviation.Text = rmMixLogHeaders.GetString("LocalAutoTrackWetMixDev", Properties.Settings.Default.Culture);
+            btnResetCal.Text = rmMixLogHeaders.GetString("ResetCal", Properties.Settings.Default.Culture);
             lbUnscaledMode.Text = rmRecipeEdit.GetString("UnscaledMode", Properties.Settings.Default.Culture);
             btViewCalibrationMix.Text = rmRecipeEdit.GetString("ViewCalibrationMix", Properties.Settings.Default.Culture);
             lbCalcGain.Text = rmRecipeEdit.GetString("CalcGain", Properties.Settings.Default.Culture);

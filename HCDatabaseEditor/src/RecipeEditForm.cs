@@ -12,7 +12,7 @@ namespace HCDatabaseEditor
     public partial class RecipeEditForm : Form
     {
         ResourceManager rmRecipeEdit = new ResourceManager("HCDatabaseEditor.Languages.RecipeEditLanguages", System.Reflection.Assembly.GetExecutingAssembly());
-        ResourceManager rmRecipeEditUsingForm1 = new ResourceManager("HCDatabaseEditor.Languages.MixLogDGVHeaderLanguages", System.Reflection.Assembly.GetExecutingAssembly());
+        ResourceManager rmMixLogHeaders = new ResourceManager("HCDatabaseEditor.Languages.MixLogDGVHeaderLanguages", System.Reflection.Assembly.GetExecutingAssembly());
         DataRow data;
         int languages;
         string waterMode;
