@@ -58,8 +58,8 @@ public partial class RecipeEditForm : Form
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
         // A true result from the check is treated as out of range, and the tolerance is then set
         // to the maximum.
-        bool minMaxCheck1 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
-        if (minMaxCheck1)
+        bool plusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        if (plusToleranceOutOfRange)
         {
             // The highest allowed scaled value is floor(100 * gain + offset). With gain 1.5 and
             // offset 2.3 that is floor(152.3) = 152. A negative result is raised to 0 because a
@@ -85,8 +85,8 @@ public partial class RecipeEditForm : Form
     private void nudMinusTolerance_Leave(object sender, EventArgs e)
     {
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
-        bool minMaxCheck2 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
-        if (minMaxCheck2)
+        bool minusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        if (minusToleranceOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
             if (maximum < 0)
@@ -130,8 +130,8 @@ public partial class RecipeEditForm : Form
         // Only the prewet target depends on the offset, so an offset change clamps just that
         // field, without a message. Unlike the tolerances, a target is not raised to 0 when the
         // limit is negative.
-        bool minMaxCheck4 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
-        if (minMaxCheck4)
+        bool prewetTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
+        if (prewetTargetOutOfRange)
         {
             double prewetmoistureTarget = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value) + Convert.ToDouble(nudPrewetMoistureOffset.Value));
             nudPrewetMoistureTArget.Value = Convert.ToDecimal(prewetmoistureTarget);
@@ -151,15 +151,15 @@ public partial class RecipeEditForm : Form
         // Changing the prewet gain moves the range for the prewet target and for both prewet
         // deviations. All three are clamped here without a message, so they stay in range even if
         // the user never visits them.
-        bool minMaxCheck4 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
-        if (minMaxCheck4)
+        bool prewetTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
+        if (prewetTargetOutOfRange)
         {
             double prewetmoistureTarget = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value) + Convert.ToDouble(nudPrewetMoistureOffset.Value));
             nudPrewetMoistureTArget.Value = Convert.ToDecimal(prewetmoistureTarget);
 
         }
-        bool minMaxCheck7 = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackPrewetMixDev.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
-        if (minMaxCheck7)
+        bool prewetDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackPrewetMixDev.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
+        if (prewetDeviationOutOfRange)
         {
             // Deviation limits depend only on the gain, floor(100 * gain). With gain 0.85 the
             // limit is 85. Offset changes therefore never touch the deviation fields.
@@ -167,8 +167,8 @@ public partial class RecipeEditForm : Form
             nudAutoTrackPrewetMixDev.Value = Convert.ToDecimal(maximum);
 
         }
-        bool minMaxCheck5 = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackInitialMixDeviation.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
-        if (minMaxCheck5)
+        bool initialDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackInitialMixDeviation.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
+        if (initialDeviationOutOfRange)
         {
             double initialmixdeviation = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
             nudAutoTrackInitialMixDeviation.Value = Convert.ToDecimal(initialmixdeviation);
@@ -189,15 +189,15 @@ public partial class RecipeEditForm : Form
         // An offset change moves the upper limit of the main target and both tolerances. Each is
         // checked on its own and clamped without a message. Only the tolerances are kept at 0 or
         // above.
-        bool minMaxCheck4 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
-        if (minMaxCheck4)
+        bool moistureTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        if (moistureTargetOutOfRange)
         {
             double moistureTarget = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
             nudMoistureTarget.Value = Convert.ToDecimal(moistureTarget);
 
         }
-        bool minMaxCheck5 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
-        if (minMaxCheck5)
+        bool plusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        if (plusToleranceOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
             if (maximum < 0)
@@ -207,8 +207,8 @@ public partial class RecipeEditForm : Form
             nudPlusTolerance.Value = Convert.ToDecimal(maximum);
 
         }
-        bool minMaxCheck6 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
-        if (minMaxCheck6)
+        bool minusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        if (minusToleranceOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
             if (maximum < 0)
@@ -230,24 +230,24 @@ public partial class RecipeEditForm : Form
         // A gain change moves every limit based on the main gain: the target, the wet mix
         // deviation and both tolerances. Each is clamped without a message.
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
-        bool minMaxCheck4 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
-        if (minMaxCheck4)
+        bool moistureTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        if (moistureTargetOutOfRange)
         {
             double moistureTarget = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
             nudMoistureTarget.Value = Convert.ToDecimal(moistureTarget);
 
         }
 
-        bool minMaxCheck5 = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackWetMixDev.Value), Convert.ToDecimal(nudMoistureGain2.Value));
+        bool wetDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackWetMixDev.Value), Convert.ToDecimal(nudMoistureGain2.Value));
 
-        if (minMaxCheck5)
+        if (wetDeviationOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value));
             nudAutoTrackWetMixDev.Value = Convert.ToDecimal(maximum);
 
         }
-        bool minMaxCheck6 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
-        if (minMaxCheck6)
+        bool plusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        if (plusToleranceOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
             if (maximum < 0)
@@ -257,8 +257,8 @@ public partial class RecipeEditForm : Form
             nudPlusTolerance.Value = Convert.ToDecimal(maximum);
 
         }
-        bool minMaxCheck7 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
-        if (minMaxCheck7)
+        bool minusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        if (minusToleranceOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
             if (maximum < 0)
@@ -279,9 +279,9 @@ public partial class RecipeEditForm : Form
     {
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
         // The dry mix deviation is the only field whose limit comes from this first gain.
-        bool minMaxCheck4 = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackDryMixDeviation.Value), Convert.ToDecimal(nudMoistureGain1.Value));
+        bool dryDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackDryMixDeviation.Value), Convert.ToDecimal(nudMoistureGain1.Value));
 
-        if (minMaxCheck4)
+        if (dryDeviationOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain1.Value));
             nudAutoTrackDryMixDeviation.Value = Convert.ToDecimal(maximum);
@@ -297,8 +297,8 @@ public partial class RecipeEditForm : Form
     private void nudAutoTrackPrewetMixDev_Leave(object sender, EventArgs e)
     {
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
-        bool minMaxCheck7 = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackPrewetMixDev.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
-        if (minMaxCheck7)
+        bool prewetDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackPrewetMixDev.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
+        if (prewetDeviationOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
             MessageBox.Show(rmRecipeEdit.GetString("PreWetMixDeviation", HCDatabaseEditor.Properties.Settings.Default.Culture) + rmRecipeEdit.GetString("IsOutOfRange", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + rmRecipeEdit.GetString("MaximumValue", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + maximum.ToString());
@@ -316,8 +316,8 @@ public partial class RecipeEditForm : Form
     private void nudAutoTrackInitialMixDeviation_Leave(object sender, EventArgs e)
     {
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
-        bool minMaxCheck6 = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackInitialMixDeviation.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
-        if (minMaxCheck6)
+        bool initialDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackInitialMixDeviation.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
+        if (initialDeviationOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
             MessageBox.Show(rmRecipeEdit.GetString("InitialMixDeviation", HCDatabaseEditor.Properties.Settings.Default.Culture) + rmRecipeEdit.GetString("IsOutOfRange", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + rmRecipeEdit.GetString("MaximumValue", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + maximum.ToString());
@@ -334,8 +334,8 @@ public partial class RecipeEditForm : Form
     private void nudPrewetMoistureTArget_Leave(object sender, EventArgs e)
     {
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
-        bool minMaxCheck1 = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
-        if (minMaxCheck1)
+        bool prewetTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
+        if (prewetTargetOutOfRange)
         {
             double prewetmoistureTarget = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value) + Convert.ToDouble(nudPrewetMoistureOffset.Value));
             MessageBox.Show(rmRecipeEdit.GetString("PrewetMoistureTarget", HCDatabaseEditor.Properties.Settings.Default.Culture) + rmRecipeEdit.GetString("IsOutOfRange", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + rmRecipeEdit.GetString("MaximumValue", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + prewetmoistureTarget.ToString());
@@ -352,8 +352,8 @@ public partial class RecipeEditForm : Form
     private void nudMoistureTarget_Leave(object sender, EventArgs e)
     {
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
-        bool minMaxCheck = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
-        if (minMaxCheck)
+        bool moistureTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        if (moistureTargetOutOfRange)
         {
             double moisturetarget = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
             MessageBox.Show(rmRecipeEdit.GetString("MoistureTarget", HCDatabaseEditor.Properties.Settings.Default.Culture) + rmRecipeEdit.GetString("IsOutOfRange", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + rmRecipeEdit.GetString("MaximumValue", HCDatabaseEditor.Properties.Settings.Default.Culture) + " " + moisturetarget.ToString());
