@@ -102,185 +102,185 @@ namespace HCDatabaseEditor
                             // written. The column list and the parameters below must name the same
                             // columns; their order in this text does not have to match the order
                             // of the Add calls, because parameters are matched by name.
-                            using SqlCeCommand sqlSelect = new SqlCeCommand("INSERT INTO MixLog (EntryTime,RecipeNumber,BatchNumber,PrewetControlMethod,ControlMethod,AutoTrackInitial,AutoTrackPrewet,AutoTrackDry,AutoTrackWet,PrewetMixValue,PrewetMixValueModeF,PrewetMixValueModeA,PrewetMixValueModeV,PrewetMixValueModeE,PrewetMixValueModeI,PrewetMixDeviation,PrewetMixDeviationModeF,PrewetMixDeviationModeA,PrewetMixDeviationModeV,PrewetMixDeviationModeE,PrewetMixDeviationModeI,InitialMixValue,InitialMixValueModeF,InitialMixValueModeA,InitialMixValueModeV,InitialMixValueModeE,InitialMixValueModeI,InitialMixDeviation,InitialMixDeviationModeF,InitialMixDeviationModeA,InitialMixDeviationModeV,InitialMixDeviationModeE,InitialMixDeviationModeI,DryMixValue,DryMixValueModeF,DryMixValueModeA,DryMixValueModeV,DryMixValueModeE,DryMixValueModeI,DryMixDeviation,DryMixDeviationModeF,DryMixDeviationModeA,DryMixDeviationModeV,DryMixDeviationModeE,DryMixDeviationModeI,PrewetTargetValue,TargetValue,WetMixValue,WetMixValueModeF,WetMixValueModeA,WetMixValueModeV,WetMixValueModeE,WetMixValueModeI,WetMixDeviation,WetMixDeviationModeF,WetMixDeviationModeA,WetMixDeviationModeV,WetMixDeviationModeE,WetMixDeviationModeI,RecipeMode,PrewetWater,MainWater,CalculatedWater,AutomaticTrim,ManualTrim,AdditionError,TotalWater,WCRatio,InitialMixTime,PrewetMixTime,DryMixTime,WetMixTime,WaterAdditionTime,TotalTime,DryWeight,CementWeight,MixTemperature,PrewetMoistureGain,PrewetMoistureOffset,MoistureGain1,MoistureOffset1,MoistureGain2,MoistureOffset2,CalcGain,CalcOffset,ProportionalGain,IntegralGain,DerivativeGain,PresetType,AdmixEnablePercentage,SwitchCalPoint,CementInError,WaterMeterFault,LeakingWaterValve,WaitingForWaterTankToFill,NoWaterRequired,TooMuchWaterCalculated,PrewetTargetNotReached,MixTooWetRejected,MixTooDryRejected,MixTooWetAccepted,MixTooDryAccepted,WaterLimitExceeded,MaxDryTimeReached,MaxWetTimeReached,MixAborted,SensorFault,MixerBladesWorn,CalibrationMix) Values(@EntryTime,@RecipeNumber,@BatchNumber,@PrewetControlMethod,@ControlMethod,@AutoTrackInitial,@AutoTrackPrewet,@AutoTrackDry,@AutoTrackWet,@PrewetMixValue,@PrewetMixValueModeF,@PrewetMixValueModeA,@PrewetMixValueModeV,@PrewetMixValueModeE,@PrewetMixValueModeI,@PrewetMixDeviation,@PrewetMixDeviationModeF,@PrewetMixDeviationModeA,@PrewetMixDeviationModeV,@PrewetMixDeviationModeE,@PrewetMixDeviationModeI,@InitialMixValue,@InitialMixValueModeF,@InitialMixValueModeA,@InitialMixValueModeV,@InitialMixValueModeE,@InitialMixValueModeI,@InitialMixDeviation,@InitialMixDeviationModeF,@InitialMixDeviationModeA,@InitialMixDeviationModeV,@InitialMixDeviationModeE,@InitialMixDeviationModeI,@DryMixValue,@DryMixValueModeF,@DryMixValueModeA,@DryMixValueModeV,@DryMixValueModeE,@DryMixValueModeI,@DryMixDeviation,@DryMixDeviationModeF,@DryMixDeviationModeA,@DryMixDeviationModeV,@DryMixDeviationModeE,@DryMixDeviationModeI,@PrewetTargetValue,@TargetValue,@WetMixValue,@WetMixValueModeF,@WetMixValueModeA,@WetMixValueModeV,@WetMixValueModeE,@WetMixValueModeI,@WetMixDeviation,@WetMixDeviationModeF,@WetMixDeviationModeA,@WetMixDeviationModeV,@WetMixDeviationModeE,@WetMixDeviationModeI,@RecipeMode,@PrewetWater,@MainWater,@CalculatedWater,@AutomaticTrim,@ManualTrim,@AdditionError,@TotalWater,@WCRatio,@InitialMixTime,@PrewetMixTime,@DryMixTime,@WetMixTime,@WaterAdditionTime,@TotalTime,@DryWeight,@CementWeight,@MixTemperature,@PrewetMoistureGain,@PrewetMoistureOffset,@MoistureGain1,@MoistureOffset1,@MoistureGain2,@MoistureOffset2,@CalcGain,@CalcOffset,@ProportionalGain,@IntegralGain,@DerivativeGain,@PresetType,@AdmixEnablePercentage,@SwitchCalPoint,@CementInError,@WaterMeterFault,@LeakingWaterValve,@WaitingForWaterTankToFill,@NoWaterRequired,@TooMuchWaterCalculated,@PrewetTargetNotReached,@MixTooWetRejected,@MixTooDryRejected,@MixTooWetAccepted,@MixTooDryAccepted,@WaterLimitExceeded,@MaxDryTimeReached,@MaxWetTimeReached,@MixAborted,@SensorFault,@MixerBladesWorn,@CalibrationMix)", oldSqlCe);
+                            using SqlCeCommand sqlInsert = new SqlCeCommand("INSERT INTO MixLog (EntryTime,RecipeNumber,BatchNumber,PrewetControlMethod,ControlMethod,AutoTrackInitial,AutoTrackPrewet,AutoTrackDry,AutoTrackWet,PrewetMixValue,PrewetMixValueModeF,PrewetMixValueModeA,PrewetMixValueModeV,PrewetMixValueModeE,PrewetMixValueModeI,PrewetMixDeviation,PrewetMixDeviationModeF,PrewetMixDeviationModeA,PrewetMixDeviationModeV,PrewetMixDeviationModeE,PrewetMixDeviationModeI,InitialMixValue,InitialMixValueModeF,InitialMixValueModeA,InitialMixValueModeV,InitialMixValueModeE,InitialMixValueModeI,InitialMixDeviation,InitialMixDeviationModeF,InitialMixDeviationModeA,InitialMixDeviationModeV,InitialMixDeviationModeE,InitialMixDeviationModeI,DryMixValue,DryMixValueModeF,DryMixValueModeA,DryMixValueModeV,DryMixValueModeE,DryMixValueModeI,DryMixDeviation,DryMixDeviationModeF,DryMixDeviationModeA,DryMixDeviationModeV,DryMixDeviationModeE,DryMixDeviationModeI,PrewetTargetValue,TargetValue,WetMixValue,WetMixValueModeF,WetMixValueModeA,WetMixValueModeV,WetMixValueModeE,WetMixValueModeI,WetMixDeviation,WetMixDeviationModeF,WetMixDeviationModeA,WetMixDeviationModeV,WetMixDeviationModeE,WetMixDeviationModeI,RecipeMode,PrewetWater,MainWater,CalculatedWater,AutomaticTrim,ManualTrim,AdditionError,TotalWater,WCRatio,InitialMixTime,PrewetMixTime,DryMixTime,WetMixTime,WaterAdditionTime,TotalTime,DryWeight,CementWeight,MixTemperature,PrewetMoistureGain,PrewetMoistureOffset,MoistureGain1,MoistureOffset1,MoistureGain2,MoistureOffset2,CalcGain,CalcOffset,ProportionalGain,IntegralGain,DerivativeGain,PresetType,AdmixEnablePercentage,SwitchCalPoint,CementInError,WaterMeterFault,LeakingWaterValve,WaitingForWaterTankToFill,NoWaterRequired,TooMuchWaterCalculated,PrewetTargetNotReached,MixTooWetRejected,MixTooDryRejected,MixTooWetAccepted,MixTooDryAccepted,WaterLimitExceeded,MaxDryTimeReached,MaxWetTimeReached,MixAborted,SensorFault,MixerBladesWorn,CalibrationMix) Values(@EntryTime,@RecipeNumber,@BatchNumber,@PrewetControlMethod,@ControlMethod,@AutoTrackInitial,@AutoTrackPrewet,@AutoTrackDry,@AutoTrackWet,@PrewetMixValue,@PrewetMixValueModeF,@PrewetMixValueModeA,@PrewetMixValueModeV,@PrewetMixValueModeE,@PrewetMixValueModeI,@PrewetMixDeviation,@PrewetMixDeviationModeF,@PrewetMixDeviationModeA,@PrewetMixDeviationModeV,@PrewetMixDeviationModeE,@PrewetMixDeviationModeI,@InitialMixValue,@InitialMixValueModeF,@InitialMixValueModeA,@InitialMixValueModeV,@InitialMixValueModeE,@InitialMixValueModeI,@InitialMixDeviation,@InitialMixDeviationModeF,@InitialMixDeviationModeA,@InitialMixDeviationModeV,@InitialMixDeviationModeE,@InitialMixDeviationModeI,@DryMixValue,@DryMixValueModeF,@DryMixValueModeA,@DryMixValueModeV,@DryMixValueModeE,@DryMixValueModeI,@DryMixDeviation,@DryMixDeviationModeF,@DryMixDeviationModeA,@DryMixDeviationModeV,@DryMixDeviationModeE,@DryMixDeviationModeI,@PrewetTargetValue,@TargetValue,@WetMixValue,@WetMixValueModeF,@WetMixValueModeA,@WetMixValueModeV,@WetMixValueModeE,@WetMixValueModeI,@WetMixDeviation,@WetMixDeviationModeF,@WetMixDeviationModeA,@WetMixDeviationModeV,@WetMixDeviationModeE,@WetMixDeviationModeI,@RecipeMode,@PrewetWater,@MainWater,@CalculatedWater,@AutomaticTrim,@ManualTrim,@AdditionError,@TotalWater,@WCRatio,@InitialMixTime,@PrewetMixTime,@DryMixTime,@WetMixTime,@WaterAdditionTime,@TotalTime,@DryWeight,@CementWeight,@MixTemperature,@PrewetMoistureGain,@PrewetMoistureOffset,@MoistureGain1,@MoistureOffset1,@MoistureGain2,@MoistureOffset2,@CalcGain,@CalcOffset,@ProportionalGain,@IntegralGain,@DerivativeGain,@PresetType,@AdmixEnablePercentage,@SwitchCalPoint,@CementInError,@WaterMeterFault,@LeakingWaterValve,@WaitingForWaterTankToFill,@NoWaterRequired,@TooMuchWaterCalculated,@PrewetTargetNotReached,@MixTooWetRejected,@MixTooDryRejected,@MixTooWetAccepted,@MixTooDryAccepted,@WaterLimitExceeded,@MaxDryTimeReached,@MaxWetTimeReached,@MixAborted,@SensorFault,@MixerBladesWorn,@CalibrationMix)", oldSqlCe);
 
                             // Each parameter takes its SQL type from the .NET value passed in, so
                             // the casts and conversions below decide the type sent for every
                             // column.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("EntryTime", (DateTime)row["EntryTime"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("EntryTime", (DateTime)row["EntryTime"]));
                             // Integer columns are unboxed directly, so the source column must hold
                             // Int32 values; a null value throws here.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("RecipeNumber", (int)row["RecipeNumber"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("BatchNumber", (int)row["BatchNumber"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("RecipeNumber", (int)row["RecipeNumber"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("BatchNumber", (int)row["BatchNumber"]));
                             // A DBNull value fails this cast with InvalidCastException, so a row
                             // with no control method stops the copy.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetControlMethod", (string)row["PrewetControlMethod"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("ControlMethod", (string)row["ControlMethod"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetControlMethod", (string)row["PrewetControlMethod"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("ControlMethod", (string)row["ControlMethod"]));
                             // bit columns need a stored Boolean; a null value or an integer 0 or 1
                             // throws here rather than being converted.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("AutoTrackInitial", (bool)row["AutoTrackInitial"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("AutoTrackPrewet", (bool)row["AutoTrackPrewet"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("AutoTrackDry", (bool)row["AutoTrackDry"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("AutoTrackWet", (bool)row["AutoTrackWet"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("AutoTrackInitial", (bool)row["AutoTrackInitial"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("AutoTrackPrewet", (bool)row["AutoTrackPrewet"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("AutoTrackDry", (bool)row["AutoTrackDry"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("AutoTrackWet", (bool)row["AutoTrackWet"]));
 
                             // use convert to ensure different delimiters do not cause errors,
                             // also ensures floats if values have decimal points
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMixValue", Convert.ToSingle(row["PrewetMixValue"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMixValue", Convert.ToSingle(row["PrewetMixValue"])));
                             // Convert.ToSingle accepts any numeric source type and parses strings
                             // using the current culture. DBNull makes it throw
                             // InvalidCastException. The target columns are 8-byte float, so the
                             // 4-byte Single is widened on the way in and can show extra digits:
                             // 0.1 is stored as about 0.100000001490116.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMixValueModeF", Convert.ToSingle(row["PrewetMixValueModeF"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMixValueModeA", Convert.ToSingle(row["PrewetMixValueModeA"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMixValueModeV", Convert.ToSingle(row["PrewetMixValueModeV"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMixValueModeE", Convert.ToSingle(row["PrewetMixValueModeE"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMixValueModeI", Convert.ToSingle(row["PrewetMixValueModeI"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMixDeviation", Convert.ToSingle(row["PrewetMixDeviation"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMixDeviationModeF", Convert.ToSingle(row["PrewetMixDeviationModeF"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMixDeviationModeA", Convert.ToSingle(row["PrewetMixDeviationModeA"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMixDeviationModeV", Convert.ToSingle(row["PrewetMixDeviationModeV"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMixDeviationModeE", Convert.ToSingle(row["PrewetMixDeviationModeE"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMixDeviationModeI", Convert.ToSingle(row["PrewetMixDeviationModeI"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMixValueModeF", Convert.ToSingle(row["PrewetMixValueModeF"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMixValueModeA", Convert.ToSingle(row["PrewetMixValueModeA"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMixValueModeV", Convert.ToSingle(row["PrewetMixValueModeV"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMixValueModeE", Convert.ToSingle(row["PrewetMixValueModeE"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMixValueModeI", Convert.ToSingle(row["PrewetMixValueModeI"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMixDeviation", Convert.ToSingle(row["PrewetMixDeviation"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMixDeviationModeF", Convert.ToSingle(row["PrewetMixDeviationModeF"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMixDeviationModeA", Convert.ToSingle(row["PrewetMixDeviationModeA"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMixDeviationModeV", Convert.ToSingle(row["PrewetMixDeviationModeV"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMixDeviationModeE", Convert.ToSingle(row["PrewetMixDeviationModeE"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMixDeviationModeI", Convert.ToSingle(row["PrewetMixDeviationModeI"])));
 
                             // use convert to ensure different delimiters do not cause errors,
                             // also ensures floats if values have decimal points
-                            sqlSelect.Parameters.Add(new SqlCeParameter("InitialMixValue", Convert.ToSingle(row["InitialMixValue"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("InitialMixValue", Convert.ToSingle(row["InitialMixValue"])));
                             // Same conversion and same null handling as the prewet block. A value
                             // outside the Single range becomes infinity rather than throwing.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("InitialMixValueModeF", Convert.ToSingle(row["InitialMixValueModeF"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("InitialMixValueModeA", Convert.ToSingle(row["InitialMixValueModeA"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("InitialMixValueModeV", Convert.ToSingle(row["InitialMixValueModeV"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("InitialMixValueModeE", Convert.ToSingle(row["InitialMixValueModeE"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("InitialMixValueModeI", Convert.ToSingle(row["InitialMixValueModeI"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("InitialMixDeviation", Convert.ToSingle(row["InitialMixDeviation"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("InitialMixDeviationModeF", Convert.ToSingle(row["InitialMixDeviationModeF"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("InitialMixDeviationModeA", Convert.ToSingle(row["InitialMixDeviationModeA"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("InitialMixDeviationModeV", Convert.ToSingle(row["InitialMixDeviationModeV"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("InitialMixDeviationModeE", Convert.ToSingle(row["InitialMixDeviationModeE"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("InitialMixDeviationModeI", Convert.ToSingle(row["InitialMixDeviationModeI"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("InitialMixValueModeF", Convert.ToSingle(row["InitialMixValueModeF"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("InitialMixValueModeA", Convert.ToSingle(row["InitialMixValueModeA"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("InitialMixValueModeV", Convert.ToSingle(row["InitialMixValueModeV"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("InitialMixValueModeE", Convert.ToSingle(row["InitialMixValueModeE"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("InitialMixValueModeI", Convert.ToSingle(row["InitialMixValueModeI"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("InitialMixDeviation", Convert.ToSingle(row["InitialMixDeviation"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("InitialMixDeviationModeF", Convert.ToSingle(row["InitialMixDeviationModeF"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("InitialMixDeviationModeA", Convert.ToSingle(row["InitialMixDeviationModeA"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("InitialMixDeviationModeV", Convert.ToSingle(row["InitialMixDeviationModeV"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("InitialMixDeviationModeE", Convert.ToSingle(row["InitialMixDeviationModeE"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("InitialMixDeviationModeI", Convert.ToSingle(row["InitialMixDeviationModeI"])));
 
                             // use convert to ensure different delimiters do not cause errors,
                             // also ensures floats if values have decimal points
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DryMixValue", Convert.ToSingle(row["DryMixValue"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DryMixValue", Convert.ToSingle(row["DryMixValue"])));
                             // Same Single conversion. PrewetTargetValue and TargetValue are
                             // converted the same way, even though they are not per-mode columns.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DryMixValueModeF", Convert.ToSingle(row["DryMixValueModeF"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DryMixValueModeA", Convert.ToSingle(row["DryMixValueModeA"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DryMixValueModeV", Convert.ToSingle(row["DryMixValueModeV"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DryMixValueModeE", Convert.ToSingle(row["DryMixValueModeE"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DryMixValueModeI", Convert.ToSingle(row["DryMixValueModeI"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DryMixDeviation", Convert.ToSingle(row["DryMixDeviation"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DryMixDeviationModeF", Convert.ToSingle(row["DryMixDeviationModeF"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DryMixDeviationModeA", Convert.ToSingle(row["DryMixDeviationModeA"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DryMixDeviationModeV", Convert.ToSingle(row["DryMixDeviationModeV"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DryMixDeviationModeE", Convert.ToSingle(row["DryMixDeviationModeE"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DryMixDeviationModeI", Convert.ToSingle(row["DryMixDeviationModeI"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetTargetValue", Convert.ToSingle(row["PrewetTargetValue"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("TargetValue", Convert.ToSingle(row["TargetValue"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DryMixValueModeF", Convert.ToSingle(row["DryMixValueModeF"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DryMixValueModeA", Convert.ToSingle(row["DryMixValueModeA"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DryMixValueModeV", Convert.ToSingle(row["DryMixValueModeV"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DryMixValueModeE", Convert.ToSingle(row["DryMixValueModeE"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DryMixValueModeI", Convert.ToSingle(row["DryMixValueModeI"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DryMixDeviation", Convert.ToSingle(row["DryMixDeviation"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DryMixDeviationModeF", Convert.ToSingle(row["DryMixDeviationModeF"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DryMixDeviationModeA", Convert.ToSingle(row["DryMixDeviationModeA"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DryMixDeviationModeV", Convert.ToSingle(row["DryMixDeviationModeV"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DryMixDeviationModeE", Convert.ToSingle(row["DryMixDeviationModeE"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DryMixDeviationModeI", Convert.ToSingle(row["DryMixDeviationModeI"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetTargetValue", Convert.ToSingle(row["PrewetTargetValue"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("TargetValue", Convert.ToSingle(row["TargetValue"])));
 
                             // use convert to ensure different delimiters do not cause errors,
                             // also ensures floats if values have decimal points
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WetMixValue", Convert.ToSingle(row["WetMixValue"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WetMixValue", Convert.ToSingle(row["WetMixValue"])));
                             // Same Single conversion for the wet mix value and deviation columns,
                             // including all five per-mode columns of each.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WetMixValueModeF", Convert.ToSingle(row["WetMixValueModeF"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WetMixValueModeA", Convert.ToSingle(row["WetMixValueModeA"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WetMixValueModeV", Convert.ToSingle(row["WetMixValueModeV"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WetMixValueModeE", Convert.ToSingle(row["WetMixValueModeE"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WetMixValueModeI", Convert.ToSingle(row["WetMixValueModeI"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WetMixDeviation", Convert.ToSingle(row["WetMixDeviation"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WetMixDeviationModeF", Convert.ToSingle(row["WetMixDeviationModeF"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WetMixDeviationModeA", Convert.ToSingle(row["WetMixDeviationModeA"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WetMixDeviationModeV", Convert.ToSingle(row["WetMixDeviationModeV"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WetMixDeviationModeE", Convert.ToSingle(row["WetMixDeviationModeE"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WetMixDeviationModeI", Convert.ToSingle(row["WetMixDeviationModeI"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WetMixValueModeF", Convert.ToSingle(row["WetMixValueModeF"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WetMixValueModeA", Convert.ToSingle(row["WetMixValueModeA"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WetMixValueModeV", Convert.ToSingle(row["WetMixValueModeV"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WetMixValueModeE", Convert.ToSingle(row["WetMixValueModeE"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WetMixValueModeI", Convert.ToSingle(row["WetMixValueModeI"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WetMixDeviation", Convert.ToSingle(row["WetMixDeviation"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WetMixDeviationModeF", Convert.ToSingle(row["WetMixDeviationModeF"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WetMixDeviationModeA", Convert.ToSingle(row["WetMixDeviationModeA"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WetMixDeviationModeV", Convert.ToSingle(row["WetMixDeviationModeV"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WetMixDeviationModeE", Convert.ToSingle(row["WetMixDeviationModeE"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WetMixDeviationModeI", Convert.ToSingle(row["WetMixDeviationModeI"])));
 
                             // back to normal
-                            sqlSelect.Parameters.Add(new SqlCeParameter("RecipeMode", (string)row["RecipeMode"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("RecipeMode", (string)row["RecipeMode"]));
 
                             // use convert to ensure different delimiters do not cause errors,
                             // also ensures floats if values have decimal points
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetWater", Convert.ToSingle(row["PrewetWater"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetWater", Convert.ToSingle(row["PrewetWater"])));
                             // Water amounts and the water-cement ratio lose precision beyond about
                             // 7 significant digits through the Single conversion. For example,
                             // 1234.56789 is written as about 1234.568.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("MainWater", Convert.ToSingle(row["MainWater"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("CalculatedWater", Convert.ToSingle(row["CalculatedWater"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("AutomaticTrim", Convert.ToSingle(row["AutomaticTrim"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("ManualTrim", Convert.ToSingle(row["ManualTrim"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("AdditionError", Convert.ToSingle(row["AdditionError"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("TotalWater", Convert.ToSingle(row["TotalWater"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WCRatio", Convert.ToSingle(row["WCRatio"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("MainWater", Convert.ToSingle(row["MainWater"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("CalculatedWater", Convert.ToSingle(row["CalculatedWater"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("AutomaticTrim", Convert.ToSingle(row["AutomaticTrim"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("ManualTrim", Convert.ToSingle(row["ManualTrim"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("AdditionError", Convert.ToSingle(row["AdditionError"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("TotalWater", Convert.ToSingle(row["TotalWater"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WCRatio", Convert.ToSingle(row["WCRatio"])));
                             // The mix and addition times are int columns and are unboxed, so the
                             // source must hold Int32 values here, not floats.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("InitialMixTime", (int)row["InitialMixTime"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMixTime", (int)row["PrewetMixTime"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DryMixTime", (int)row["DryMixTime"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WetMixTime", (int)row["WetMixTime"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WaterAdditionTime", (int)row["WaterAdditionTime"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("TotalTime", (int)row["TotalTime"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("InitialMixTime", (int)row["InitialMixTime"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMixTime", (int)row["PrewetMixTime"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DryMixTime", (int)row["DryMixTime"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WetMixTime", (int)row["WetMixTime"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WaterAdditionTime", (int)row["WaterAdditionTime"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("TotalTime", (int)row["TotalTime"]));
 
                             // use convert to ensure different delimiters do not cause errors,
                             // also ensures floats if values have decimal points
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DryWeight", Convert.ToSingle(row["DryWeight"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DryWeight", Convert.ToSingle(row["DryWeight"])));
                             // Weights and temperature use the same Single conversion as the water
                             // amounts.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("CementWeight", Convert.ToSingle(row["CementWeight"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("MixTemperature", Convert.ToSingle(row["MixTemperature"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("CementWeight", Convert.ToSingle(row["CementWeight"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("MixTemperature", Convert.ToSingle(row["MixTemperature"])));
 
                             // use convert to ensure different delimiters do not cause errors,
                             // also ensures floats if values have decimal points
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMoistureGain", Convert.ToSingle(row["PrewetMoistureGain"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMoistureGain", Convert.ToSingle(row["PrewetMoistureGain"])));
                             // The calibration gains and offsets and the PID gains all pass through
                             // Single, so very small gains keep only about 7 significant digits.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetMoistureOffset", Convert.ToSingle(row["PrewetMoistureOffset"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("MoistureGain1", Convert.ToSingle(row["MoistureGain1"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("MoistureOffset1", Convert.ToSingle(row["MoistureOffset1"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("MoistureGain2", Convert.ToSingle(row["MoistureGain2"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("MoistureOffset2", Convert.ToSingle(row["MoistureOffset2"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("CalcGain", Convert.ToSingle(row["CalcGain"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("CalcOffset", Convert.ToSingle(row["CalcOffset"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("ProportionalGain", Convert.ToSingle(row["ProportionalGain"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("IntegralGain", Convert.ToSingle(row["IntegralGain"])));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("DerivativeGain", Convert.ToSingle(row["DerivativeGain"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetMoistureOffset", Convert.ToSingle(row["PrewetMoistureOffset"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("MoistureGain1", Convert.ToSingle(row["MoistureGain1"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("MoistureOffset1", Convert.ToSingle(row["MoistureOffset1"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("MoistureGain2", Convert.ToSingle(row["MoistureGain2"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("MoistureOffset2", Convert.ToSingle(row["MoistureOffset2"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("CalcGain", Convert.ToSingle(row["CalcGain"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("CalcOffset", Convert.ToSingle(row["CalcOffset"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("ProportionalGain", Convert.ToSingle(row["ProportionalGain"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("IntegralGain", Convert.ToSingle(row["IntegralGain"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("DerivativeGain", Convert.ToSingle(row["DerivativeGain"])));
                             // PresetType is a bit column in the old layout and must be stored as a
                             // Boolean in the source row.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PresetType", (bool)row["PresetType"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PresetType", (bool)row["PresetType"]));
 
                             // use convert to ensure different delimiters do not cause errors,
                             // also ensures floats if values have decimal points
-                            sqlSelect.Parameters.Add(new SqlCeParameter("AdmixEnablePercentage", Convert.ToSingle(row["AdmixEnablePercentage"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("AdmixEnablePercentage", Convert.ToSingle(row["AdmixEnablePercentage"])));
                             // Same Single conversion as the other float columns.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("SwitchCalPoint", Convert.ToSingle(row["SwitchCalPoint"])));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("SwitchCalPoint", Convert.ToSingle(row["SwitchCalPoint"])));
 
                             // back to normal flags
-                            sqlSelect.Parameters.Add(new SqlCeParameter("CementInError", (bool)row["CementInError"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("CementInError", (bool)row["CementInError"]));
                             // The fault and status flags are unboxed as Boolean, so every one of
                             // them must be non-null in each source row.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WaterMeterFault", (bool)row["WaterMeterFault"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("LeakingWaterValve", (bool)row["LeakingWaterValve"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WaitingForWaterTankToFill", (bool)row["WaitingForWaterTankToFill"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("NoWaterRequired", (bool)row["NoWaterRequired"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("TooMuchWaterCalculated", (bool)row["TooMuchWaterCalculated"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("PrewetTargetNotReached", (bool)row["PrewetTargetNotReached"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("MixTooWetRejected", (bool)row["MixTooWetRejected"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("MixTooDryRejected", (bool)row["MixTooDryRejected"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("MixTooWetAccepted", (bool)row["MixTooWetAccepted"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("MixTooDryAccepted", (bool)row["MixTooDryAccepted"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("WaterLimitExceeded", (bool)row["WaterLimitExceeded"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("MaxDryTimeReached", (bool)row["MaxDryTimeReached"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("MaxWetTimeReached", (bool)row["MaxWetTimeReached"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("MixAborted", (bool)row["MixAborted"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("SensorFault", (bool)row["SensorFault"]));
-                            sqlSelect.Parameters.Add(new SqlCeParameter("MixerBladesWorn", (bool)row["MixerBladesWorn"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WaterMeterFault", (bool)row["WaterMeterFault"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("LeakingWaterValve", (bool)row["LeakingWaterValve"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WaitingForWaterTankToFill", (bool)row["WaitingForWaterTankToFill"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("NoWaterRequired", (bool)row["NoWaterRequired"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("TooMuchWaterCalculated", (bool)row["TooMuchWaterCalculated"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("PrewetTargetNotReached", (bool)row["PrewetTargetNotReached"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("MixTooWetRejected", (bool)row["MixTooWetRejected"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("MixTooDryRejected", (bool)row["MixTooDryRejected"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("MixTooWetAccepted", (bool)row["MixTooWetAccepted"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("MixTooDryAccepted", (bool)row["MixTooDryAccepted"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("WaterLimitExceeded", (bool)row["WaterLimitExceeded"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("MaxDryTimeReached", (bool)row["MaxDryTimeReached"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("MaxWetTimeReached", (bool)row["MaxWetTimeReached"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("MixAborted", (bool)row["MixAborted"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("SensorFault", (bool)row["SensorFault"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("MixerBladesWorn", (bool)row["MixerBladesWorn"]));
                             // The last parameter; the number of Add calls must match the number of
                             // columns in the INSERT, or the statement fails.
-                            sqlSelect.Parameters.Add(new SqlCeParameter("CalibrationMix", (bool)row["CalibrationMix"]));
+                            sqlInsert.Parameters.Add(new SqlCeParameter("CalibrationMix", (bool)row["CalibrationMix"]));
 
                             // Each row is committed on its own. A failure here leaves all earlier
                             // rows in the legacy file, and the rows after it are never written.
-                            sqlSelect.ExecuteNonQuery();
+                            sqlInsert.ExecuteNonQuery();
                         }
                     }
                 }
