@@ -58,7 +58,7 @@ public partial class RecipeEditForm : Form
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
         // A true result from the check is treated as out of range, and the tolerance is then set
         // to the maximum.
-        bool plusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool plusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(nudPlusTolerance.Value, nudMoistureGain2.Value, nudMoistureOffset2.Value);
         if (plusToleranceOutOfRange)
         {
             // The highest allowed scaled value is floor(100 * gain + offset). With gain 1.5 and
@@ -85,7 +85,7 @@ public partial class RecipeEditForm : Form
     private void nudMinusTolerance_Leave(object sender, EventArgs e)
     {
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
-        bool minusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool minusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(nudMinusTolerance.Value, nudMoistureGain2.Value, nudMoistureOffset2.Value);
         if (minusToleranceOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
@@ -110,9 +110,9 @@ public partial class RecipeEditForm : Form
     {
         // The coefficient may be at most 100 times the main moisture gain. With gain 1.234 it is
         // capped at Math.Round(123.4, 1) = 123.4 and the message shows that cap.
-        if (nudTemperatureCoefficient.Value / (Convert.ToDecimal(nudMoistureGain2.Value)) > 100)
+        if (nudTemperatureCoefficient.Value / nudMoistureGain2.Value > 100)
         {
-            nudTemperatureCoefficient.Value = Math.Round(100 * Convert.ToDecimal(nudMoistureGain2.Value), 1);
+            nudTemperatureCoefficient.Value = Math.Round(100 * nudMoistureGain2.Value, 1);
             double maximum = Convert.ToDouble(nudTemperatureCoefficient.Value);
             MessageBox.Show(rmRecipeEdit.GetString("TemperatureCoefficientCanNotExceed", HCDatabaseEditor.Properties.Settings.Default.Culture) + maximum.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
@@ -130,7 +130,7 @@ public partial class RecipeEditForm : Form
         // Only the prewet target depends on the offset, so an offset change clamps just that
         // field, without a message. Unlike the tolerances, a target is not raised to 0 when the
         // limit is negative.
-        bool prewetTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
+        bool prewetTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(nudPrewetMoistureTArget.Value, nudPrewetMoistureGain.Value, nudPrewetMoistureOffset.Value);
         if (prewetTargetOutOfRange)
         {
             double prewetmoistureTarget = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value) + Convert.ToDouble(nudPrewetMoistureOffset.Value));
@@ -151,14 +151,14 @@ public partial class RecipeEditForm : Form
         // Changing the prewet gain moves the range for the prewet target and for both prewet
         // deviations. All three are clamped here without a message, so they stay in range even if
         // the user never visits them.
-        bool prewetTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
+        bool prewetTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(nudPrewetMoistureTArget.Value, nudPrewetMoistureGain.Value, nudPrewetMoistureOffset.Value);
         if (prewetTargetOutOfRange)
         {
             double prewetmoistureTarget = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value) + Convert.ToDouble(nudPrewetMoistureOffset.Value));
             nudPrewetMoistureTArget.Value = Convert.ToDecimal(prewetmoistureTarget);
 
         }
-        bool prewetDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackPrewetMixDev.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
+        bool prewetDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(nudAutoTrackPrewetMixDev.Value, nudPrewetMoistureGain.Value);
         if (prewetDeviationOutOfRange)
         {
             // Deviation limits depend only on the gain, floor(100 * gain). With gain 0.85 the
@@ -167,7 +167,7 @@ public partial class RecipeEditForm : Form
             nudAutoTrackPrewetMixDev.Value = Convert.ToDecimal(maximum);
 
         }
-        bool initialDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackInitialMixDeviation.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
+        bool initialDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(nudAutoTrackInitialMixDeviation.Value, nudPrewetMoistureGain.Value);
         if (initialDeviationOutOfRange)
         {
             double initialmixdeviation = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
@@ -189,14 +189,14 @@ public partial class RecipeEditForm : Form
         // An offset change moves the upper limit of the main target and both tolerances. Each is
         // checked on its own and clamped without a message. Only the tolerances are kept at 0 or
         // above.
-        bool moistureTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool moistureTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(nudMoistureTarget.Value, nudMoistureGain2.Value, nudMoistureOffset2.Value);
         if (moistureTargetOutOfRange)
         {
             double moistureTarget = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
             nudMoistureTarget.Value = Convert.ToDecimal(moistureTarget);
 
         }
-        bool plusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool plusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(nudPlusTolerance.Value, nudMoistureGain2.Value, nudMoistureOffset2.Value);
         if (plusToleranceOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
@@ -207,7 +207,7 @@ public partial class RecipeEditForm : Form
             nudPlusTolerance.Value = Convert.ToDecimal(maximum);
 
         }
-        bool minusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool minusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(nudMinusTolerance.Value, nudMoistureGain2.Value, nudMoistureOffset2.Value);
         if (minusToleranceOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
@@ -230,7 +230,7 @@ public partial class RecipeEditForm : Form
         // A gain change moves every limit based on the main gain: the target, the wet mix
         // deviation and both tolerances. Each is clamped without a message.
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
-        bool moistureTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool moistureTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(nudMoistureTarget.Value, nudMoistureGain2.Value, nudMoistureOffset2.Value);
         if (moistureTargetOutOfRange)
         {
             double moistureTarget = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
@@ -238,7 +238,7 @@ public partial class RecipeEditForm : Form
 
         }
 
-        bool wetDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackWetMixDev.Value), Convert.ToDecimal(nudMoistureGain2.Value));
+        bool wetDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(nudAutoTrackWetMixDev.Value, nudMoistureGain2.Value);
 
         if (wetDeviationOutOfRange)
         {
@@ -246,7 +246,7 @@ public partial class RecipeEditForm : Form
             nudAutoTrackWetMixDev.Value = Convert.ToDecimal(maximum);
 
         }
-        bool plusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPlusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool plusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(nudPlusTolerance.Value, nudMoistureGain2.Value, nudMoistureOffset2.Value);
         if (plusToleranceOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
@@ -257,7 +257,7 @@ public partial class RecipeEditForm : Form
             nudPlusTolerance.Value = Convert.ToDecimal(maximum);
 
         }
-        bool minusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMinusTolerance.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool minusToleranceOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(nudMinusTolerance.Value, nudMoistureGain2.Value, nudMoistureOffset2.Value);
         if (minusToleranceOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));
@@ -279,7 +279,7 @@ public partial class RecipeEditForm : Form
     {
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
         // The dry mix deviation is the only field whose limit comes from this first gain.
-        bool dryDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackDryMixDeviation.Value), Convert.ToDecimal(nudMoistureGain1.Value));
+        bool dryDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(nudAutoTrackDryMixDeviation.Value, nudMoistureGain1.Value);
 
         if (dryDeviationOutOfRange)
         {
@@ -297,7 +297,7 @@ public partial class RecipeEditForm : Form
     private void nudAutoTrackPrewetMixDev_Leave(object sender, EventArgs e)
     {
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
-        bool prewetDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackPrewetMixDev.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
+        bool prewetDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(nudAutoTrackPrewetMixDev.Value, nudPrewetMoistureGain.Value);
         if (prewetDeviationOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
@@ -316,7 +316,7 @@ public partial class RecipeEditForm : Form
     private void nudAutoTrackInitialMixDeviation_Leave(object sender, EventArgs e)
     {
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
-        bool initialDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackInitialMixDeviation.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value));
+        bool initialDeviationOutOfRange = unscaledCheck.convertDeviationMoisture(nudAutoTrackInitialMixDeviation.Value, nudPrewetMoistureGain.Value);
         if (initialDeviationOutOfRange)
         {
             double maximum = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value));
@@ -334,7 +334,7 @@ public partial class RecipeEditForm : Form
     private void nudPrewetMoistureTArget_Leave(object sender, EventArgs e)
     {
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
-        bool prewetTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudPrewetMoistureTArget.Value), Convert.ToDecimal(nudPrewetMoistureGain.Value), Convert.ToDecimal(nudPrewetMoistureOffset.Value));
+        bool prewetTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(nudPrewetMoistureTArget.Value, nudPrewetMoistureGain.Value, nudPrewetMoistureOffset.Value);
         if (prewetTargetOutOfRange)
         {
             double prewetmoistureTarget = Math.Floor(100 * Convert.ToDouble(nudPrewetMoistureGain.Value) + Convert.ToDouble(nudPrewetMoistureOffset.Value));
@@ -352,7 +352,7 @@ public partial class RecipeEditForm : Form
     private void nudMoistureTarget_Leave(object sender, EventArgs e)
     {
         convertMoistureToUS unscaledCheck = new convertMoistureToUS();
-        bool moistureTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(Convert.ToDecimal(nudMoistureTarget.Value), Convert.ToDecimal(nudMoistureGain2.Value), Convert.ToDecimal(nudMoistureOffset2.Value));
+        bool moistureTargetOutOfRange = unscaledCheck.convertMoistureTargetToUnscaled(nudMoistureTarget.Value, nudMoistureGain2.Value, nudMoistureOffset2.Value);
         if (moistureTargetOutOfRange)
         {
             double moisturetarget = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value) + Convert.ToDouble(nudMoistureOffset2.Value));

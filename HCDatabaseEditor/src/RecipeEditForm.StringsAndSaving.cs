@@ -231,11 +231,11 @@ namespace HCDatabaseEditor
             // The displayed coefficient is the stored value times gain 2. This limits the stored
             // value to 100: with gain 0.18179 the cap is 100 * 0.18179 = 18.179, set rounded down
             // as 18.1.
-            if (nudTemperatureCoefficient.Value / (Convert.ToDecimal(nudMoistureGain2.Value)) > 100)
+            if (nudTemperatureCoefficient.Value / nudMoistureGain2.Value > 100)
             {
                 // Setting Value here raises this handler again. The cap is rounded down to one
                 // decimal, so it never lies above 100 * gain and the check does not fire again.
-                nudTemperatureCoefficient.Value = Math.Floor(1000 * Convert.ToDecimal(nudMoistureGain2.Value)) / 10;
+                nudTemperatureCoefficient.Value = Math.Floor(1000 * nudMoistureGain2.Value) / 10;
                 double tempCo = Convert.ToDouble(nudTemperatureCoefficient.Value);
                 MessageBox.Show(rmRecipeEdit.GetString("TemperatureCoefficientCanNotExceed", Properties.Settings.Default.Culture) + tempCo.ToString(), "Error", MessageBoxButtons.OK,
 MessageBoxIcon.Warning);
@@ -318,13 +318,13 @@ MessageBoxIcon.Warning);
                     // Inverse of ConvertUSToMoisture: sensor value = (moisture - offset) / gain.
                     // With the reset calibration, a 5% target stores (5 + 3.6463) / 0.18179, about
                     // 47.56.
-                    data["MoistureTarget"] = ((nudMoistureTarget.Value - Convert.ToDecimal(nudMoistureOffset2.Value)) / Convert.ToDecimal(nudMoistureGain2.Value));
-                    data["PrewetTarget"] = ((nudPrewetMoistureTArget.Value - Convert.ToDecimal(nudPrewetMoistureOffset.Value)) / Convert.ToDecimal(nudPrewetMoistureGain.Value));
+                    data["MoistureTarget"] = ((nudMoistureTarget.Value - nudMoistureOffset2.Value) / nudMoistureGain2.Value);
+                    data["PrewetTarget"] = ((nudPrewetMoistureTArget.Value - nudPrewetMoistureOffset.Value) / nudPrewetMoistureGain.Value);
                     // Tolerances are widths, not points, so only the gain is divided out and the
                     // offset is not subtracted. A 0.5% tolerance with gain 0.18179 stores about
                     // 2.75.
-                    data["PlusTolerance"] = nudPlusTolerance.Value / Convert.ToDecimal(nudMoistureGain2.Value);
-                    data["MinusTolerance"] = nudMinusTolerance.Value / Convert.ToDecimal(nudMoistureGain2.Value);
+                    data["PlusTolerance"] = nudPlusTolerance.Value / nudMoistureGain2.Value;
+                    data["MinusTolerance"] = nudMinusTolerance.Value / nudMoistureGain2.Value;
 
                     data["LocalIntegralGain"] = nudIntergralGain.Value;
                     data["LocalProportionalGAin"] = nudProportionalGain.Value;
@@ -335,7 +335,7 @@ MessageBoxIcon.Warning);
                     // Divides by the same gain 2 used when loading, so the coefficient is stored
                     // in sensor units. A zero gain makes this throw, and the catch below shows the
                     // error and leaves the form open.
-                    data["TemperatureCoefficient"] = nudTemperatureCoefficient.Value / Convert.ToDecimal(nudMoistureGain2.Value);
+                    data["TemperatureCoefficient"] = nudTemperatureCoefficient.Value / nudMoistureGain2.Value;
                     data["UsePrewetValueForCalc"] = chUsePrewetWaterForMainWater.CheckState;
                     data["LocalAutoTrackEnable"] = chLocalAutoTrackControl.CheckState;
                     data["ATInitialEnable"] = chInitialMixEnabled.CheckState;
@@ -346,19 +346,19 @@ MessageBoxIcon.Warning);
                     // Each deviation uses the same gain it was loaded with: prewet gain for
                     // initial and prewet, gain 1 for dry, gain 2 for wet. Changing one side
                     // without the other would alter the stored value on every save.
-                    data["LocalAutoTrackInitialMixDev"] = nudAutoTrackInitialMixDeviation.Value / Convert.ToDecimal(nudPrewetMoistureGain.Value);
+                    data["LocalAutoTrackInitialMixDev"] = nudAutoTrackInitialMixDeviation.Value / nudPrewetMoistureGain.Value;
                     data["LocalAutoTrackPrewetMixTime"] = nudAutoTrackPrewetMixTime.Value;
-                    data["LocalAutoTrackPrewetMixDev"] = nudAutoTrackPrewetMixDev.Value / Convert.ToDecimal(nudPrewetMoistureGain.Value);
+                    data["LocalAutoTrackPrewetMixDev"] = nudAutoTrackPrewetMixDev.Value / nudPrewetMoistureGain.Value;
                     data["LocalAutoTrackDryMixTime"] = nudAutoTrackDryMixTime.Value;
-                    data["LocalAutoTrackDryMixDev"] = nudAutoTrackDryMixDeviation.Value / Convert.ToDecimal(nudMoistureGain1.Value);
+                    data["LocalAutoTrackDryMixDev"] = nudAutoTrackDryMixDeviation.Value / nudMoistureGain1.Value;
                     data["LocalAutoTrackWetMixTime"] = nudAutoTrackwetMixTime.Value;
-                    data["LocalAutoTrackWetMixDev"] = nudAutoTrackWetMixDev.Value / Convert.ToDecimal(nudMoistureGain2.Value);
-                    data["PrewetMoistureOffset"] = Convert.ToDecimal(nudPrewetMoistureOffset.Value);
-                    data["PrewetMoistureGain"] = Convert.ToDecimal(nudPrewetMoistureGain.Value);
-                    data["MoistureOffset1"] = Convert.ToDecimal(nudMoistureOffset1.Value);
-                    data["MoistureGain1"] = Convert.ToDecimal(nudMoistureGain1.Value);
-                    data["MoistureOffset2"] = Convert.ToDecimal(nudMoistureOffset2.Value);
-                    data["MoistureGain2"] = Convert.ToDecimal(nudMoistureGain2.Value);
+                    data["LocalAutoTrackWetMixDev"] = nudAutoTrackWetMixDev.Value / nudMoistureGain2.Value;
+                    data["PrewetMoistureOffset"] = nudPrewetMoistureOffset.Value;
+                    data["PrewetMoistureGain"] = nudPrewetMoistureGain.Value;
+                    data["MoistureOffset1"] = nudMoistureOffset1.Value;
+                    data["MoistureGain1"] = nudMoistureGain1.Value;
+                    data["MoistureOffset2"] = nudMoistureOffset2.Value;
+                    data["MoistureGain2"] = nudMoistureGain2.Value;
                     // Convert.ToDecimal on the text throws for empty or non-numeric input. The
                     // catch shows the error and cancels the row edit, so earlier fields are not
                     // kept either.
@@ -396,7 +396,7 @@ MessageBoxIcon.Warning);
         private void nudAutoTrackWetMixDev_Leave(object sender, EventArgs e)
         {
             convertMoistureToUS convertMoistureToUS = new convertMoistureToUS();
-            bool status = convertMoistureToUS.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackWetMixDev.Value), Convert.ToDecimal(nudMoistureGain2.Value));
+            bool status = convertMoistureToUS.convertDeviationMoisture(nudAutoTrackWetMixDev.Value, nudMoistureGain2.Value);
             // The largest allowed deviation is 100 sensor units shown as moisture, rounded down.
             // For example, gain 0.18179 gives floor(18.179) = 18.
             double MaximumValue = Math.Floor(100 * Convert.ToDouble(nudMoistureGain2.Value));
@@ -413,7 +413,7 @@ MessageBoxIcon.Warning);
         private void nudAutoTrackDryMixDeviation_Leave(object sender, EventArgs e)
         {
             convertMoistureToUS convertMoistureToUS = new convertMoistureToUS();
-            bool status = convertMoistureToUS.convertDeviationMoisture(Convert.ToDecimal(nudAutoTrackDryMixDeviation.Value), Convert.ToDecimal(nudMoistureGain1.Value));
+            bool status = convertMoistureToUS.convertDeviationMoisture(nudAutoTrackDryMixDeviation.Value, nudMoistureGain1.Value);
             // Dry mix deviation is limited using gain 1, the same gain used to convert it when
             // saving.
             double MaximumValue = Math.Floor(100 * Convert.ToDouble(nudMoistureGain1.Value));
