@@ -6,11 +6,20 @@ cd "$(dirname "$0")"
 dotnet build HC06.slnx -nologo -v quiet || exit 1
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+log=$(mktemp)
 status=0
 for dll in tests/*/bin/Debug/net48/*.Tests.dll; do
     [ -e "$dll" ] || continue
-    timeout 900 xvfb-run -a mono "$runner" "$dll" -noshadow || status=1
+    # A display that is not up yet fails every WinForms test at once: such a run is tried again.
+    for attempt in 1 2 3; do
+        timeout 900 xvfb-run -a mono "$runner" "$dll" -noshadow 2>&1 | tee "$log"
+        result=${PIPESTATUS[0]}
+        grep -q "Could not open display" "$log" || break
+        sleep 2
+    done
+    [ "$result" = 0 ] || status=1
 done
+rm -f "$log"
 for project in tests/*/*.csproj; do
     if grep -q "<TargetFramework>net10.0" "$project"; then
         dotnet test "$project" --no-build -nologo || status=1
